@@ -1,0 +1,7 @@
+using UnityEngine;
+/// <summary>
+/// Empty component with no behaviour.
+/// </summary>
+[System.Serializable]
+public class __notes__ : MonoBehaviour {
+}

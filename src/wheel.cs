@@ -1,0 +1,62 @@
+using System;
+using UnityScript.Lang;
+
+[Serializable]
+public class wheel : UnityEngine.MonoBehaviour {
+
+	public UnityScript.Lang.Array mean_list = new UnityScript.Lang.Array ();
+	public float mean_read_0;
+	public float mean_read_1;
+	public float mean_read_2;
+	public float mean_read_3;
+	public float mean_read_4;
+	public float mean_read_5;
+	private float filtered = 0f;
+	public int alpha = 60;
+	[NonSerialized]
+	public static int rotation_off = 0;
+	public int rot_off_init;
+
+	public virtual void Start () {
+		 wheel.rotation_off = rot_off_init;
+	}
+
+	public virtual void Update () {
+		mean_list.Add (( UnityEngine.Input.acceleration.x ));
+		if ((mean_list.length > 5)) {
+			((System.Collections.CollectionBase)mean_list).RemoveAt (0);
+			mean_read_0 = ((float) mean_list[ 0 ]);
+			mean_read_1 = ((float) mean_list[ 1 ]);
+			mean_read_2 = ((float) mean_list[ 2 ]);
+			mean_read_3 = ((float) mean_list[ 3 ]);
+			mean_read_4 = ((float) mean_list[ 4 ]);
+			// A sine wobble of amplitude 5 with a period of about 4.19 s, added to the tilt.
+			mean_read_5 = 5 * UnityEngine.Mathf.Sin (1.5f * UnityEngine.Time.time);
+		}
+		// With alpha 60, the old value keeps 60/66 of its weight and each sample adds 1/66.
+		filtered = (alpha * filtered + mean_read_0 + mean_read_1 + mean_read_2 + mean_read_3 + mean_read_4 + mean_read_5) / (6 + alpha);
+		// This ±45 clamp applies before the transform is set. The ±1 clamp below then limits the
+		// next frame's starting value.
+		if(!(filtered <= 45))
+			filtered = 45;
+		if(!(filtered >= -45))
+			filtered = -45;
+		if (wheel.rotation_off == 0) {
+			UnityEngine.Quaternion rotation = this.transform.rotation;
+			UnityEngine.Vector3 angles = rotation.eulerAngles;
+			// For example, filtered 1 gives z −160° and x 1.4.
+			angles.z = -160 * filtered;
+			rotation.eulerAngles = angles;
+			this.transform.rotation = rotation;
+			UnityEngine.Vector3 position = this.transform.position;
+			position.x = 1.4f * filtered;
+			this.transform.position = position;
+		}
+		if(!(filtered <= 1))
+			filtered = 1;
+		if(!(filtered >= -1))
+			filtered = -1;
+	}
+
+	public virtual void Main () {}
+}
