@@ -19,6 +19,8 @@ public class helper : MonoBehaviour
     public  float mover_dist;
     [System.NonSerialized]
     public static int disabled;
+    [System.NonSerialized]
+    public static int f;
     // Use this for initialization
     public helper ()
     {

@@ -160,7 +160,7 @@ public string level_string;
 		// done and the S_disks null check guard the start; finish may start on every frame until
 		// it reaches the line that sets done to 0.
 		if (done==1&&S_disks)
-		if (S_disks.disks==0 || GUI_timer.static_time==0) {
+		if (S_disks.disks==0 || object.Equals(GUI_timer.static_time, 0f)) {
 						StartCoroutine (finish ());
 						helper.f=1;
 				}

@@ -165,6 +165,34 @@ public partial class run : MonoBehaviour {
         S_score.score = (S_score.score + 10);
         audio.Play();
     }
+    /// <summary>
+    /// Scores what the disk meets, by the other object's name: a goal, a coin (gold once bought),
+    /// paint, a pusher at the board's sides or a pocket. Any other name does nothing.
+    /// </summary>
+    public virtual void OnTriggerEnter(Collider other) {
+        if (other.name == "goal") {
+            increment();
+            function_plus_score();
+        }
+        if ((other.name == "pickable_coin") || (other.name == "pickable_gold")) {
+            pick_1();
+            function_plus_ten();
+        }
+        if ((other.name == "paint_collider") || (other.name == "paint_collider2")) {
+            fault_script.shown = 1;
+            showPaintScreen();
+            function_minus_five();
+        }
+        // The side of the board the disk is on tells which pusher it met.
+        if ((other.name == "pusher") && ((transform.localPosition.x > 1.5f) || (transform.localPosition.x < -1.5f))) {
+            hitbuffer = other.gameObject;
+            if (transform.localPosition.x > 1.5f) pusher.hitr = 1;
+            if (transform.localPosition.x < -1.5f) pusher.hitl = 1;
+            S_score.score = (S_score.score + 5);
+            function_plus_five();
+        }
+        if (other.name == "pocket") StartCoroutine(pocket());
+    }
     public virtual IEnumerator pocket() {
         return new run.PocketGenerator(this).GetEnumerator();
     }
@@ -243,6 +271,27 @@ public partial class run : MonoBehaviour {
             internal run owner;
             public PocketEnumerator(run self_) {
                 this.owner = self_;
+            }
+            /// <summary>
+            /// The pocket lights up and holds the disk at its pivot for screen_delay seconds, then
+            /// goes dark and pushes the disk back out, less on heavier levels.
+            /// </summary>
+            public override bool MoveNext() {
+                switch (this._state) {
+                    case 2:
+                        this._state = 1;
+                        owner.solid_cube.renderer.material = owner.mat_pocket1;
+                        if (owner.rigidbody) owner.rigidbody.AddForce(0, 0, -owner.force / run.weight);
+                        break;
+                    case 1:
+                        break;
+                    default:
+                        owner.solid_cube.renderer.material = owner.mat_pocket2;
+                        owner.transform.position = owner.solid_cube_pivot;
+                        if (owner.rigidbody) owner.rigidbody.velocity = Vector3.zero;
+                        return this.Yield(2, new WaitForSeconds(owner.screen_delay));
+                }
+                return false;
             }
         }
     }

@@ -105,47 +105,46 @@ public class shopscroll  : MonoBehaviour
 		////////item 1
 		go.SendMessage("r_item_1");
 		sold_1 = PlayerPrefs.GetInt("tsell_1");//read
-			// This deletes sell_N, which is a different key from the tsell_N just read.
-			PlayerPrefs.DeleteKey("sell_1");//delete
+			PlayerPrefs.DeleteKey("tsell_1");//delete
 		///////item_2
 		go.SendMessage("r_item_2");
 		sold_2 = PlayerPrefs.GetInt("tsell_2");//read
-			PlayerPrefs.DeleteKey("sell_2");//delete
+			PlayerPrefs.DeleteKey("tsell_2");//delete
 		///////item_3
 	go.SendMessage("r_item_3");
 		sold_3 = PlayerPrefs.GetInt("tsell_3");//read
-			PlayerPrefs.DeleteKey("sell_3");//delete
+			PlayerPrefs.DeleteKey("tsell_3");//delete
 		
 		
 		///////item_4
 	go.SendMessage("r_item_4");
 		sold_4 = PlayerPrefs.GetInt("tsell_4");//read
-			PlayerPrefs.DeleteKey("sell_4");//delete
+			PlayerPrefs.DeleteKey("tsell_4");//delete
 		
 		///////item_5
 	go.SendMessage("r_item_5");
 		sold_5 = PlayerPrefs.GetInt("tsell_5");//read
-			PlayerPrefs.DeleteKey("sell_5");//delete
+			PlayerPrefs.DeleteKey("tsell_5");//delete
 		
 		///////item_6
 	go.SendMessage("r_item_6");
 		sold_6 = PlayerPrefs.GetInt("tsell_6");//read
-			PlayerPrefs.DeleteKey("sell_6");//delete
+			PlayerPrefs.DeleteKey("tsell_6");//delete
 		
 		///////item_7
 	go.SendMessage("r_item_7");
 		sold_7 = PlayerPrefs.GetInt("tsell_7");//read
-			PlayerPrefs.DeleteKey("sell_7");//delete
+			PlayerPrefs.DeleteKey("tsell_7");//delete
 		
 		///////item_8
 	go.SendMessage("r_item_8");
 		sold_8 = PlayerPrefs.GetInt("tsell_8");//read
-			PlayerPrefs.DeleteKey("sell_8");//delete
+			PlayerPrefs.DeleteKey("tsell_8");//delete
 		
 		///////item_9
 	go.SendMessage("r_item_9");
 		sold_9 = PlayerPrefs.GetInt("tsell_9");//read
-			PlayerPrefs.DeleteKey("sell_9");//delete
+			PlayerPrefs.DeleteKey("tsell_9");//delete
 		
 		// Only the value 1 counts as bought. It removes the price tag and gilds the frame. Any
 		// other value leaves the item for sale.

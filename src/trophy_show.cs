@@ -87,6 +87,7 @@ public class trophy_show : UnityEngine.MonoBehaviour {
 			visit_new_planet = 1;
 		}
 		tempXP = UnityEngine.PlayerPrefs.GetInt ("xp_level");
+		xp_level = tempXP;
 		UnityEngine.Debug.Log ("xp" + tempXP);
 		gc = UnityEngine.GameObject.Find ("music_player");
 		this.transform.localPosition =  new UnityEngine.Vector3 (0.018f, 0.71f, 3f);
@@ -119,7 +120,7 @@ public class trophy_show : UnityEngine.MonoBehaviour {
 
 	/// <summary>
 	/// StartCoroutine runs this up to the yield at once, so the material uses the prize set just
-	/// before the call. Prize 11 is used, so materials needs at least 12 entries.
+	/// before the call. Prize 10 is the highest used, so materials needs at least 11 entries.
 	/// </summary>
 	public virtual System.Collections.IEnumerator wontrophy () {
 		UnityEngine.PlayerPrefs.SetInt ("age", 0);
@@ -212,8 +213,8 @@ public class trophy_show : UnityEngine.MonoBehaviour {
 					state03 = 1;
 				}
 			}
-			// Needs both thrown, read once in Start, and the saved "lanuched" count.
-			if(thrown > 900 && state04 == 0 && UnityEngine.PlayerPrefs.GetInt("lanuched") > 1000)
+			// Needs both thrown, read once in Start, and the saved "thrown" count.
+			if(thrown > 900 && state04 == 0 && UnityEngine.PlayerPrefs.GetInt("thrown") > 1000)
 			{
 				((UnityEngine.TextMesh)res_notification_txt.GetComponent (typeof(UnityEngine.TextMesh))).text = "Launch 1,000 Discs";
 				res_notification_txt.transform.localScale =  new UnityEngine.Vector3 (0.015f, 0.1f, 0f);
@@ -222,7 +223,7 @@ public class trophy_show : UnityEngine.MonoBehaviour {
 				UnityEngine.PlayerPrefs.SetInt ("tr04", 1);
 				state04 = 1;
 			}
-			if(thrown > 2900 && state05 == 0 && UnityEngine.PlayerPrefs.GetInt("lanuched") > 3000)
+			if(thrown > 2900 && state05 == 0 && UnityEngine.PlayerPrefs.GetInt("thrown") > 3000)
 			{
 				((UnityEngine.TextMesh)res_notification_txt.GetComponent (typeof(UnityEngine.TextMesh))).text = "Launch 3,000 Discs";
 				res_notification_txt.transform.localScale =  new UnityEngine.Vector3 (0.015f, 0.1f, 0f);
@@ -281,8 +282,7 @@ public class trophy_show : UnityEngine.MonoBehaviour {
 			{
 				((UnityEngine.TextMesh)res_notification_txt.GetComponent (typeof(UnityEngine.TextMesh))).text = "Visit new planet";
 				res_notification_txt.transform.localScale =  new UnityEngine.Vector3 (0.015f, 0.1f, 0f);
-				// Uses materials index 11, not 10.
-				prize = 11;
+				prize = 10;
 				this.StartCoroutine ("wontrophy");
 				UnityEngine.PlayerPrefs.SetInt ("tr10", 1);
 				state10 = 1;
