@@ -180,7 +180,11 @@ public static class Scenes
         for (int i = 1; i <= 9; i++) { Obj("price_" + i); Obj("item_0" + i); }
         for (int i = 1; i <= 12; i++) Obj("tblock_" + i + "_");
         foreach (string world in new[] { "C", "W", "Y", "G", "N", "B" })
-            for (int i = 1; i <= 10; i++) { Obj("stars_" + world + i); if (world != "B") Obj("lock_" + world + i); }
+            for (int i = 1; i <= 10; i++)
+            {
+                Obj("stars_" + world + i);
+                if (world != "B" && !GameObject.Find("lock_" + world + i)) Obj("lock_" + world + i);
+            }
         GameObject.Find("dummy1").At(0, 0, -1);
         GameObject.Find("dummy2").At(0, 0, -1);
         Obj("coins").With<TextMesh>().With<buying>();

@@ -52,12 +52,25 @@ public abstract class Play
         Host.NoTouch();
     }
 
+    /// <summary>A tap, and the frame after it that the shop's script acts on.</summary>
+    protected static void Press(string path)
+    {
+        Host.Tap(Go(path));
+        Host.Step();
+    }
+
     /// <summary>A finger on the object for one frame only.</summary>
     protected static void Touch(string path)
     {
         Host.Finger(Host.ScreenPoint(Go(path).transform.position), TouchPhase.Began);
         Host.Step();
         Host.NoTouch();
+    }
+
+    protected static void Same(Vector3 expected, Vector3 actual)
+    {
+        Assert.True(Mathf.Abs(expected.x - actual.x) + Mathf.Abs(expected.y - actual.y) + Mathf.Abs(expected.z - actual.z) < 1e-4f,
+            "expected " + expected.x + ", " + expected.y + ", " + expected.z + " but was " + actual.x + ", " + actual.y + ", " + actual.z);
     }
 
     protected static void Near(float expected, float actual, float within = 1e-3f)
