@@ -31,20 +31,24 @@ public static class Scenes
         Host.Prefab(Obj("pausedImg"));
         Host.Prefab(Obj("loading_screen"));
         Host.Prefab(Obj("loading_screen-word"));
-        GameObject timer = Host.Prefab(Obj("Timer_3"));
+        GameObject timer = Obj("Timer_3");
         Obj("Timer_3_Text", timer).With<TextMesh>();
-        GameObject rank = Host.Prefab(Obj("xp_rank"));
+        Host.Prefab(timer);
+        GameObject rank = Obj("xp_rank");
         Obj("i_rank", rank);
         Obj("i_xp", rank);
-        GameObject box = Host.Prefab(Obj("Notification_Box"));
+        Host.Prefab(rank);
+        GameObject box = Obj("Notification_Box");
         Obj("Notification_Text", box).With<TextMesh>();
+        Host.Prefab(box);
         Host.Prefab(Obj("add_restart").Tagged("add_restart").With<Collider>());
         Host.Prefab(Obj("add_shop").With<Collider>());
-        GameObject stack = Host.Prefab(Obj("diskstack"));
+        GameObject stack = Obj("diskstack");
         disk_stack themes = stack.Add<disk_stack>();
         themes.stack_cloth = Mat("stack_cloth"); themes.stack_wood = Mat("stack_wood"); themes.stack_candy = Mat("stack_candy");
         themes.stack_garage = Mat("stack_garage"); themes.stack_music = Mat("stack_music"); themes.stack_beach = Mat("stack_beach");
         for (int i = 1; i <= 7; i++) Obj("Disk_" + i, stack);
+        Host.Prefab(stack);
         Host.Resource("goldenmat", Mat("goldenmat"));
         Host.Resource("cutted", new Mesh());
         Host.Resource("res_starwin", new AnimationClip());
@@ -269,13 +273,15 @@ public static class Scenes
         Obj("band_cut_l").GetComponent<Renderer>().enabled = false;
         Obj("band_cut_r").GetComponent<Renderer>().enabled = false;
 
+        // A disc let go at (x, -1) runs along x = -x·z: from x 0 it meets the goal, from 0.3 the
+        // coin, from -0.3 the paint, from -0.6 the pocket, and from 1 the left wall and pusher.
         Obj("goal").At(0, 0, 2.5f).Sized(0.8f, 1, 0.5f).With<Collider>();
-        Obj("pickable_coin").At(-0.9f, 0, 1.5f).Sized(0.3f, 1, 0.3f).With<Collider>();
-        Obj("paint_collider").At(0.9f, 0, 1.5f).Sized(0.25f, 1, 0.25f).With<Collider>();
-        Obj("pusher").At(-1.6f, 0, 3).Sized(0.3f, 1, 0.6f).With<Collider>().Clips("pusher");
-        Obj("pusher").At(1.6f, 0, 3).Sized(0.3f, 1, 0.6f).With<Collider>().Clips("pusher");
-        Obj("pocket").At(1.2f, 0, 3.2f).Sized(0.3f, 1, 0.3f).With<Collider>();
-        GameObject cube = Obj("solid_cube").At(1.2f, -0.5f, 3.2f);
+        Obj("pickable_coin").At(-0.75f, 0, 2.5f).Sized(0.3f, 1, 0.3f).With<Collider>();
+        Obj("paint_collider").At(0.75f, 0, 2.5f).Sized(0.3f, 1, 0.3f).With<Collider>();
+        Obj("pusher").At(-1.8f, 0, 3).Sized(1, 1, 0.6f).With<Collider>().Clips("pusher");
+        Obj("pusher").At(1.8f, 0, 3).Sized(1, 1, 0.6f).With<Collider>().Clips("pusher");
+        Obj("pocket").At(0.6f, 0, 1).Sized(0.2f, 1, 0.2f).With<Collider>();
+        GameObject cube = Obj("solid_cube").At(0.6f, -0.5f, 1);
         GameObject paint = Obj("paint_screen").With<AudioSource>();
         Obj("fault").Sized(0, 0, 0).Add<fault_script>().act = 1;
 
@@ -341,7 +347,7 @@ public static class Scenes
         slingshot.@object = mover; slingshot.ins = disk; slingshot.S_disks = disks;
         disks.pause = pauseButton;
         scoring.S_score = score; scoring.S_band = slingshot; scoring.paint_screen = paint; scoring.bomb_level = 0;
-        scoring.solid_cube = cube; scoring.solid_cube_pivot = new Vector3(1.2f, 0, 3.2f);
+        scoring.solid_cube = cube; scoring.solid_cube_pivot = new Vector3(0.6f, 0, 1);
         scoring.mat_pocket1 = Mat("pocket"); scoring.mat_pocket2 = Mat("pocket_lit");
     }
 }

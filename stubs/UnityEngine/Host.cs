@@ -117,9 +117,10 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours()) Call(b, "OnApplicationPause", paused);
         }
 
+        /// <summary>The frames that pass in that many seconds of real time.</summary>
         public static void Run(float seconds)
         {
-            for (double end = time + seconds - 1e-6; time < end;) Step();
+            Step((int)Math.Round(seconds / FrameTime));
         }
         public static void Step(int frames)
         {

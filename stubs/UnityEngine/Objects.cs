@@ -51,7 +51,7 @@ namespace UnityEngine
         public Transform transform { get { return (Transform)components[0]; } }
         internal bool inHierarchy
         {
-            get { return selfActive && !destroyed && (transform.parent == null || transform.parent.gameObject.inHierarchy); }
+            get { return selfActive && !destroyed && !asset && (transform.parent == null || transform.parent.gameObject.inHierarchy); }
         }
         public bool active
         {
