@@ -77,7 +77,8 @@ namespace UnityEngine
         /// <summary>
         /// The nearest enabled collider of an active object that the ray enters within the
         /// distance. A collider is the box of its object's world position and scale, rotation
-        /// ignored; one that holds the ray's origin is not met, as under Unity.
+        /// ignored; one that holds the ray's origin, or that has shrunk to a line or a point, is
+        /// not met.
         /// </summary>
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
         {
@@ -88,6 +89,7 @@ namespace UnityEngine
             foreach (Collider c in Host.Colliders())
             {
                 Vector3 centre = c.transform.position, half = Host.Half(c);
+                if ((half.x == 0 ? 1 : 0) + (half.y == 0 ? 1 : 0) + (half.z == 0 ? 1 : 0) > 1) continue;
                 float enter = float.NegativeInfinity, exit = float.PositiveInfinity;
                 bool miss = false;
                 for (int axis = 0; axis < 3 && !miss; axis++)
