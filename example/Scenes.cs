@@ -133,7 +133,9 @@ public static class Scenes
         Eye(0, 0, -10, 0);
         Common();
         Obj("progrss_bar_loading");
-        SplashScreen splash = Obj("splash").Add<SplashScreen>();
+        GameObject screen = Obj("splash");
+        screen.renderer.material = Mat("splash_scene");
+        SplashScreen splash = screen.Add<SplashScreen>();
         splash.splash_material = Mat("splash");
         splash.ThreeToTwoMaterial = Mat("splash_3_2");
         splash.SixteenByNineMaterial = Mat("splash_16_9");
