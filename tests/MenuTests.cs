@@ -143,6 +143,8 @@ public class MenuTests : Play
         Same(Vector3.zero, Scale("facebook_buttons"));
 
         Host.Load(1);
+        Host.Step();
+        Host.Load(1);
         Host.Run(1.1f);
         Assert.Null(Go("price_3"));
         Assert.Equal("golden_frame", Look("sblock_3_").name);
