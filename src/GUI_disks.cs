@@ -23,7 +23,7 @@ using UnityEngine;
 	
 	/// <summary>
 	/// Reads the two disk upgrades: each SendMessage is expected to write its flag to PlayerPrefs,
-	/// and the key is deleted right after reading, so a purchase counts for one round only.
+	/// and the temporary key is deleted right after reading.
 	/// </summary>
 	public void  Awake (){
 			

@@ -38,8 +38,8 @@ public class band : MonoBehaviour
 	public static int screentouched;
 
 	/// <summary>
-	/// Each item is fetched by messaging ppmanager, then read from its "tsell_N" pref key and
-	/// deleted, so a bought power-up applies to one scene load only.
+	/// Each item is fetched by messaging ppmanager, which copies it to its "tsell_N" pref key; the
+	/// key is read and deleted, and a bought power-up applies again on every load.
 	/// </summary>
 	void Awake () 
 	{
