@@ -38,7 +38,6 @@ namespace Boo.Lang.Runtime
     {
         public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
         public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
-        public static string op_Addition(object lhs, string rhs) { return lhs + rhs; }
 
         /// <summary>Boo's equality: numbers compare by value whatever their types.</summary>
         public static bool EqualityOperator(object lhs, object rhs)

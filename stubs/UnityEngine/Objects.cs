@@ -38,7 +38,6 @@ namespace UnityEngine
         internal bool asset;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -211,13 +210,11 @@ namespace UnityEngine
         public void Translate(float x, float y, float z) { position = position + rotation * new Vector3(x, y, z); }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class Coroutine : YieldInstruction { }
+    public sealed class Coroutine { }
 }

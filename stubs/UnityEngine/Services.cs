@@ -29,7 +29,6 @@ namespace UnityEngine
     public struct iPhoneTouch
     {
         public Vector2 position { get; internal set; }
-        public Vector2 deltaPosition { get; internal set; }
         public iPhoneTouchPhase phase { get; internal set; }
     }
 
@@ -52,7 +51,7 @@ namespace UnityEngine
             {
                 return Array.ConvertAll(Host.touches, t => new iPhoneTouch
                 {
-                    position = t.position, deltaPosition = t.deltaPosition, phase = (iPhoneTouchPhase)t.phase
+                    position = t.position, phase = (iPhoneTouchPhase)t.phase
                 });
             }
         }
