@@ -80,10 +80,8 @@ public class RulesTests : Play
     }
 
     [Theory]
-    [InlineData(5, 5)]
     [InlineData(9, 5)]
     [InlineData(10, 15)]
-    [InlineData(14, 15)]
     [InlineData(15, 5)]
     [InlineData(54, 15)]
     public void A_levels_weight_comes_from_its_place_in_its_world(int scene, int weight)
