@@ -8,15 +8,6 @@ public class LevelTests : Play
     static GUI_score Score { get { return Part<GUI_score>("GUI_score"); } }
     static GUI_disks Disks { get { return Part<GUI_disks>("GUI_disks"); } }
 
-    /// <summary>Enters the level, after the splash gave the band its 19 lives, and lets the band's
-    /// first ten frames pass.</summary>
-    static void Level(int scene, System.Action extra = null)
-    {
-        if (PlayerPrefs.GetInt("life") < 1) PlayerPrefs.SetInt("life", 19);
-        Enter(scene, extra);
-        Host.Run(0.3f);
-    }
-
     static void EndRound(int score)
     {
         Score.score = score;

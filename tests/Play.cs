@@ -35,6 +35,15 @@ public abstract class Play
         Host.Step();
     }
 
+    /// <summary>Enters a level, after the splash gave the band its 19 lives, and lets the band's
+    /// first ten frames pass.</summary>
+    protected static void Level(int scene, Action extra = null)
+    {
+        if (PlayerPrefs.GetInt("life") < 1) PlayerPrefs.SetInt("life", 19);
+        Enter(scene, extra);
+        Host.Run(0.3f);
+    }
+
     protected static GameObject Go(string path) { return GameObject.Find(path); }
     protected static T Part<T>(string path) where T : Component { return Go(path).GetComponent<T>(); }
     protected static string Text(string path) { return Part<TextMesh>(path).text; }

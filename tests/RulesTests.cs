@@ -4,13 +4,6 @@ using Xunit;
 
 public class RulesTests : Play
 {
-    static void Level(int scene)
-    {
-        PlayerPrefs.SetInt("life", System.Math.Max(PlayerPrefs.GetInt("life"), 19));
-        Enter(scene);
-        Host.Run(0.3f);
-    }
-
     [Theory]
     [InlineData(39, 0)]
     [InlineData(40, 1)]
@@ -51,7 +44,6 @@ public class RulesTests : Play
     [InlineData(15, 44, 45, true)]
     public void Fatigue_comes_on_levels_above_14_when_the_count_reaches_the_bands_life(int scene, int age, int life, bool tired)
     {
-        PlayerPrefs.SetInt("life", 19);
         if (life == 45) PlayerPrefs.SetInt("sell_1", 1);
         PlayerPrefs.SetInt("age", age);
         Level(scene);
