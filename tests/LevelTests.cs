@@ -29,7 +29,6 @@ public class LevelTests : Play
     [Fact]
     public void Items_bought_in_the_shop_change_every_round_after()
     {
-        PlayerPrefs.SetInt("life", 19);
         Level(5);
         Assert.Equal(19, Part<band>("mover").life);
         Assert.Equal("20", Text("Timer_3_Text"));

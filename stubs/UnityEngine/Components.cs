@@ -104,15 +104,14 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        internal int plays;
         internal AudioClip lastOneShot;
         public float volume = 1;
         public float pitch = 1;
         public AudioClip clip;
         public bool loop;
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; plays++; }
-        public void PlayOneShot(AudioClip clip) { lastOneShot = clip; plays++; }
+        public void Play() { isPlaying = true; }
+        public void PlayOneShot(AudioClip clip) { lastOneShot = clip; }
     }
 
     public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
