@@ -136,8 +136,6 @@ public class PropsTests : Play
         Host.Release("up");
         Host.Run(0.6f);
         Assert.True(Part<launch2>("launch2").toggle_launch);
-        Go("launch3").SendMessage("LaunchProjectile");
-        Go("launch4").SendMessage("Main");
         Host.Run(2.1f);
         Assert.True(Go("launch3").transform.position.z > 0 && Go("launch4").transform.position.z > 0);
 

@@ -57,5 +57,10 @@ public class StartTests : Play
         Assert.DoesNotContain("showInterstitial", ChartBoostAndroid.calls);
         Host.Run(0.2f);
         Assert.Contains("showInterstitial", ChartBoostAndroid.calls);
+        Application.LoadLevel(6);
+        Host.Run(1.1f);
+        Assert.Equal(2, ChartBoostAndroid.calls.FindAll(call => call == "showInterstitial").Count);
+        Assert.Single(ChartBoostAndroid.calls, call => call == "init");
+        Assert.Single(ChartBoostAndroid.calls, call => call == "onStart");
     }
 }

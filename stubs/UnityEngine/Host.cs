@@ -127,15 +127,16 @@ namespace UnityEngine
             for (int i = 0; i < frames; i++) Step();
         }
 
-        /// <summary>One frame in Unity's order: Start, FixedUpdate and physics, Update, coroutines
-        /// and invokes, OnGUI, then the frame's destroys and a pending scene load.</summary>
+        /// <summary>One frame in Unity's order: Start (with UnityScript's Main), FixedUpdate and
+        /// physics, Update, coroutines and invokes, OnGUI, then the frame's destroys and a pending
+        /// scene load.</summary>
         public static void Step()
         {
             frame++;
             deltaTime = FrameTime * timeScale;
             time += deltaTime;
             foreach (MonoBehaviour b in Behaviours())
-                if (!b.started && b.enabled && Alive(b)) { b.started = true; Call(b, "Start"); }
+                if (!b.started && b.enabled && Alive(b)) { b.started = true; Call(b, "Start"); Call(b, "Main"); }
             inFixedStep = true;
             while (timeScale > 0 && fixedTime + FixedStep <= time + 1e-6)
             {
@@ -148,8 +149,7 @@ namespace UnityEngine
             RunRoutines();
             RunInvocations();
             foreach (MonoBehaviour b in Behaviours()) if (b.started && b.enabled && Alive(b)) Call(b, "OnGUI");
-            foreach (KeyValuePair<Object, double> d in doomed.ToList())
-                if (d.Value <= time + 1e-6) { doomed.Remove(d); DestroyNow(d.Key); }
+            DestroyDue();
             keysLastFrame = new HashSet<string>(keys);
             if (pendingLoad >= 0) LoadNow(pendingLoad, true);
         }
@@ -168,6 +168,7 @@ namespace UnityEngine
             building = true;
             try { build(index); } finally { building = false; }
             foreach (GameObject g in scene.Skip(first).ToList()) Awake(g);
+            DestroyDue(); // what the scene's Awake calls destroyed is gone before its first frame
             if (notify)
                 foreach (MonoBehaviour b in Behaviours()) Call(b, "OnLevelWasLoaded", index);
         }
@@ -273,6 +274,11 @@ namespace UnityEngine
         {
             if (!obj || (obj as GameObject)?.asset == true || (obj as Component)?.gameObject.asset == true) return;
             doomed.Add(new KeyValuePair<Object, double>(obj, time + t));
+        }
+        static void DestroyDue()
+        {
+            foreach (KeyValuePair<Object, double> d in doomed.ToList())
+                if (d.Value <= time + 1e-6) { doomed.Remove(d); DestroyNow(d.Key); }
         }
         static void DestroyNow(Object obj)
         {
