@@ -166,16 +166,21 @@ public static class Scenes
         Button("tut_slide", 40).Clips("tutslide");
         Button("arrow", 50);
         Button("earn_free", 30);
-        foreach (string name in new[] { "levels", "shop_button", "ok_shop", "trophy_button", "ok_trophies", "info_button", "ok_info",
+        foreach (string name in new[] { "levels", "info_button",
             "opti_button", "ok_info_opti", "tutorial", "ok_tut", "ok", "message_box", "audio_state", "se_state", "tilt_state",
             "lng_state", "facebook3", "fblogin", "facebook", "um_b2", "um_b1", "BUYTEXT", "b__levels_more_coins", "ne_back",
             "cheat", "show_achievments" })
             Button(name);
         for (int i = -1; i <= 9; i++) Button("sblock_" + i + "_").Tagged("b" + i);
-        Button("lock_Y1").Tagged("lock_candy");
-        Button("lock_G1").Tagged("lock_garage");
-        Button("lock_N1").Tagged("lock_music");
-        for (int i = 5; i < Names.Length; i++) Button(Names[i]).Tagged("alevel");
+        // camera_mm gives these five their 4:3 places in the frame's own axes, 10 ahead of the camera.
+        GameObject frame = Obj("menu_frame").At(MenuEye.x, MenuEye.y, MenuEye.z + 10);
+        string[] framed = { "shop_button", "trophy_button", "ok_shop", "ok_trophies", "ok_info" };
+        for (int i = 0; i < framed.Length; i++) Obj(framed[i], frame).At(2 * (i % 2) - 1, 0.5f + 0.5f * i, 0).Sized(0.3f, 0.3f, 0.3f).With<Collider>();
+        // Each level's lock stands just in front of its button, so a tap meets the lock first.
+        for (int i = 5; i < Names.Length; i++) Obj("lock_" + Names[i], Button(Names[i]).Tagged("alevel")).At(0, 0, -1).With<Collider>();
+        GameObject.Find("lock_Y1").Tagged("lock_candy");
+        GameObject.Find("lock_G1").Tagged("lock_garage");
+        GameObject.Find("lock_N1").Tagged("lock_music");
 
         foreach (string name in new[] { "shop", "trophies", "info_text_dy", "unlock_message", "ne_message", "facebook_buttons",
             "Unlock_txt_04", "shelf_shop", "shelf_trophies", "barshop", "bartrophy", "shelf_txt_1", "shelf_txt_2", "GameObject",
@@ -186,11 +191,7 @@ public static class Scenes
         for (int i = 1; i <= 9; i++) { Obj("price_" + i); Obj("item_0" + i); }
         for (int i = 1; i <= 12; i++) Obj("tblock_" + i + "_");
         foreach (string world in new[] { "C", "W", "Y", "G", "N", "B" })
-            for (int i = 1; i <= 10; i++)
-            {
-                Obj("stars_" + world + i);
-                if (world != "B" && !GameObject.Find("lock_" + world + i)) Obj("lock_" + world + i);
-            }
+            for (int i = 1; i <= 10; i++) Obj("stars_" + world + i);
         GameObject.Find("dummy1").At(0, 0, -1);
         GameObject.Find("dummy2").At(0, 0, -1);
         Obj("coins").With<TextMesh>().With<buying>();
@@ -202,6 +203,7 @@ public static class Scenes
         play.opti = Obj("opti");
         play.message = GameObject.Find("message_box");
         play.state_obj = Obj("mute_icon");
+        play.state_obj.renderer.enabled = false;
         play.tilt_obj = GameObject.Find("tilt_state");
         play.lng_obj = GameObject.Find("lng_state");
         foreach (string name in new[] { "mute_mat", "unmute_mat", "t20", "t40", "t70", "mat_e", "mat_t", "mat_a", "sestate_bw",
@@ -220,7 +222,7 @@ public static class Scenes
         hint.ok = play;
         hint.info_box = Obj("flick_info_box");
 
-        level_cycle worlds = Obj("worlds").With<AudioSource>().Add<level_cycle>();
+        level_cycle worlds = Obj("worlds").At(102.9f, 0, 0).With<AudioSource>().Add<level_cycle>();
         for (int i = 1; i <= 10; i++)
         {
             typeof(level_cycle).GetField("obj" + i).SetValue(worlds, Obj("world_" + i));

@@ -14,6 +14,7 @@ public class MenuTests : Play
         Assert.Equal("t40", Look("tilt_state").name);
         Assert.Equal("sestate_bw", Look("se_state").name);
         Assert.Equal(1, music.vol);
+        Assert.False(Go("mute_icon").renderer.enabled);
         Host.Tap(Go("se_state"));
         Host.Run(0.1f);
         Assert.Equal(0, PlayerPrefs.GetInt("se_state"));
@@ -93,7 +94,7 @@ public class MenuTests : Play
     {
         PlayerPrefs.SetInt("cash", 6000);
         Enter(1);
-        Host.Tap(Go("lock_Y1"));
+        Host.Tap(Go("Y1"));
         Assert.Equal("Unlock CANDIPTUNE for", Text("Unlock_txt_01"));
         Assert.Equal("5,000 coins?", Text("Unlock_txt_02"));
         Assert.True(Go("BUYTEXT").collider.enabled);
@@ -102,7 +103,7 @@ public class MenuTests : Play
         Assert.Equal(1000, buying.static_gcoins);
         Assert.Null(Go("lock_Y1"));
         Assert.Equal(1, PlayerPrefs.GetInt("L_Y1"));
-        Host.Tap(Go("lock_G1"));
+        Host.Tap(Go("G1"));
         Assert.Equal("15,000 coins?", Text("Unlock_txt_02"));
         Assert.False(Go("BUYTEXT").collider.enabled);
         Assert.True(Go("Unlock_txt_04").renderer.enabled);
@@ -117,6 +118,7 @@ public class MenuTests : Play
     public void The_shop_sells_an_item_once_for_good_and_turns_away_too_few_coins()
     {
         PlayerPrefs.SetInt("cash", 1000);
+        PlayerPrefs.SetInt("L_W1", 1);
         Enter(1);
         Host.Run(1);
         Press("shop_button");
@@ -218,17 +220,21 @@ public class MenuTests : Play
         Host.Run(1);
         Swipe(-100);
         Assert.Equal(2, PlayerPrefs.GetInt("current_theme"));
-        Near(-59.51f, Go("worlds").transform.localPosition.x);
+        Near(102.9f - 59.51f, Go("worlds").transform.localPosition.x);
         Assert.True(Go("world_2").renderer.enabled);
         Assert.False(Go("world_1").renderer.enabled);
         Assert.Equal("circle_on", Look("circles_2").name);
         Swipe(100);
         Assert.Equal(1, PlayerPrefs.GetInt("current_theme"));
-        Near(0, Go("worlds").transform.localPosition.x);
-        PlayerPrefs.SetInt("current_theme", 3);
-        Host.Load(1);
-        Host.Step();
-        Near(-16.12f, Go("worlds").transform.localPosition.x);
+        Near(102.9f, Go("worlds").transform.localPosition.x);
+        Swipe(-100);
+        Swipe(-100);
+        float swiped = Go("worlds").transform.localPosition.x;
+        Press("Y1");
+        Assert.Equal("Y1", Application.loadedLevelName);
+        Application.LoadLevel(1);
+        Host.Step(2);
+        Near(swiped, Go("worlds").transform.localPosition.x);
         Assert.True(Go("world_3").renderer.enabled);
     }
 
@@ -247,6 +253,14 @@ public class MenuTests : Play
         Assert.Equal("S0", Look("stars_C2").name);
         Assert.Equal("S1", Look("stars_B4").name);
         Assert.Equal("S3", Look("stars_N10").name);
+        Host.Run(1);
+        Press("C5");
+        Assert.Equal("Menu", Application.loadedLevelName);
+        PlayerPrefs.SetInt("L_C5", 1);
+        Host.Load(1);
+        Host.Run(1.1f);
+        Press("C5");
+        Assert.Equal("C5", Application.loadedLevelName);
     }
 
     [Fact]
@@ -262,6 +276,7 @@ public class MenuTests : Play
         Host.Run(1.1f);
         Near(30, PlayerPrefs.GetFloat("ori"));
         Assert.NotEqual(icon.x, Go("cloth_icon").transform.position.x);
+        OpenAndClosePanels();
 
         Host.SetScreen(768, 1024);
         Host.Load(1);
@@ -270,6 +285,8 @@ public class MenuTests : Play
         Assert.Equal(1.87f, Scale("tblock_5_").x);
         Assert.Equal(2.14f, Go("ok_shop").transform.localPosition.x);
         Near(30, Go("cylinder").transform.eulerAngles.z);
+        Host.Run(1);
+        OpenAndClosePanels();
 
         Host.SetScreen(720, 1280);
         Host.Load(1);
@@ -277,6 +294,23 @@ public class MenuTests : Play
         Same(new Vector3(1.92f, 1.5f, 0.001f), Scale("tr_01"));
         Assert.Equal(1.31f, Scale("sblock_-1_").z);
         Same(new Vector3(2.4f, 3, 0), Scale("arrow"));
+        Host.Run(1);
+        OpenAndClosePanels();
+    }
+
+    static void OpenAndClosePanels()
+    {
+        Press("shop_button");
+        Assert.Equal(4.5f, Scale("shop").x);
+        Press("ok_shop");
+        Assert.Equal(0.0001f, Scale("shop").x);
+        foreach (string[] panel in new[] { new[] { "trophy_button", "ok_trophies", "trophies" }, new[] { "info_button", "ok_info", "info" } })
+        {
+            Host.Tap(Go(panel[0]));
+            Assert.True(Scale(panel[2]).x >= 4);
+            Host.Tap(Go(panel[1]));
+            Assert.True(Scale(panel[2]).x < 0.1f);
+        }
     }
 
     [Fact]
