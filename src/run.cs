@@ -248,7 +248,7 @@ public partial class run : MonoBehaviour {
     public virtual void function_plus_score() {
         plus_score = ((GameObject)(UnityEngine.Object.Instantiate(Resources.Load("plus_score"))));
         ((TextMesh)(plus_score.GetComponent(typeof(TextMesh)))).text = "+"
-            + Mathf.Abs(Mathf.Clamp(rigidbody.velocity.z, 15, 20)).ToString("0");
+            + (int)Mathf.Abs(Mathf.Clamp(rigidbody.velocity.z, 15, 20));
         int index;
         for (index = 0; index < list_plus_score.Length; ++index) UnityEngine.Object.Destroy(list_plus_score[index]);
         plus_score.transform.localPosition = transform.localPosition;

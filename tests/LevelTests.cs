@@ -128,6 +128,11 @@ public class LevelTests : Play
         Assert.Equal(30, Score.score);
 
         Level(5);
+        Flick(0, -0.8f);
+        Host.Run(0.6f);
+        Assert.Equal("+" + Score.score, Text("plus_score(Clone)"));
+
+        Level(5);
         Part<run>("disk").bomb_level = 1;
         Host.Run(6);
         Flick(0);
