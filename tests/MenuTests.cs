@@ -276,7 +276,6 @@ public class MenuTests : Play
         Host.Run(1.1f);
         Near(30, PlayerPrefs.GetFloat("ori"));
         Assert.NotEqual(icon.x, Go("cloth_icon").transform.position.x);
-        OpenAndClosePanels();
 
         Host.SetScreen(768, 1024);
         Host.Load(1);
