@@ -90,7 +90,7 @@ public class button_play : MonoBehaviour
 
     /// <summary>
     /// Caches scene objects by name, restores saved settings and decides which panel shows first.
-    /// Every GameObject.Find here and in FixedUpdate returns null if the object is missing or
+    /// Every GameObject.Find here and in Update returns null if the object is missing or
     /// inactive, so renaming a scene object breaks the lookups by string.
     /// </summary>
     public virtual void Start()
@@ -138,7 +138,7 @@ public class button_play : MonoBehaviour
             GameObject.Find("tut_slide").animation["tutslide"].speed = (float)1;
             GameObject.Find("tut_slide").animation.Play();
             // The main menu is hidden while the tutorial slide covers the screen. The tutorial
-            // close handler in FixedUpdate scales it back.
+            // close handler in Update scales it back.
             GameObject.Find("mm").transform.localScale = Vector3.zero;
         }
         this.gc = (GameObject)GameObject.Find("music_player");
@@ -339,7 +339,7 @@ public class button_play : MonoBehaviour
             GameObject.Find("Unlock_txt_03").transform.localPosition = vector3;
             GameObject.Find("Unlock_txt_04").renderer.enabled = false;
             // Each world clears its own lock object and saves an L_* flag of 1. The lock tap
-            // handlers in FixedUpdate check that flag, so an unlocked world no longer opens the
+            // handlers in Update check that flag, so an unlocked world no longer opens the
             // buy popup.
             if (Planet_Name == "JEANZITUR" && (bool)GameObject.Find("lock_C2"))
             {
@@ -427,10 +427,11 @@ public class button_play : MonoBehaviour
     }
 
     /// <summary>
-    /// Per-tick input handling: back key, coin label, one raycast from the touch, then tap dispatch
-    /// by the name or tag of the hit object.
+    /// Per-frame input handling: back key, coin label, one raycast from the touch, then tap dispatch
+    /// by the name or tag of the hit object. A touch's phase lasts one frame, so each tap is
+    /// handled once, whatever the number of physics steps in that frame.
     /// </summary>
-    public virtual void FixedUpdate()
+    public virtual void Update()
     {
         // On Android the back button reports as KeyCode.Escape, so it quits from the menu.
         if (Input.GetKeyDown(KeyCode.Escape))
@@ -449,8 +450,8 @@ public class button_play : MonoBehaviour
         // The raycast uses 80 units, not CastRayDistance.
         if (Physics.Raycast(ray, out hit, (float)80))
         {
-            // Scrolling counts only swipes moving more than 10 pixels in one step. The shop shelf
-            // moves 0.66 per step and the trophy shelf 1. Example: a 12 px upward drag adds 0.66
+            // Scrolling counts only swipes moving more than 10 pixels in one frame. The shop shelf
+            // moves 0.66 per frame and the trophy shelf 1. Example: a 12 px upward drag adds 0.66
             // to shopscroll and 1 to trophyscroll.
             if (music.ne == 0)
             {
@@ -479,15 +480,14 @@ public class button_play : MonoBehaviour
                         cam.audio.Play();
                     // Main menu size depends on the height/width ratio, and later checks override
                     // earlier ones. Example: 1920x1080 gives 1.78, which is above 1.7, so the last
-                    // branch applies. A ratio of 1.6 uses the first branch, and 1.48 meets both
-                    // the first and second, so the second wins. A ratio of exactly 1.7 matches
-                    // none of them and the scale is left unchanged. The same block repeats in the
-                    // info and trophy close handlers, so keep all three in step.
+                    // branch applies, as does exactly 1.7. A ratio of 1.6 uses the first branch,
+                    // and 1.48 meets both the first and second, so the second wins. The same block
+                    // repeats in the info and trophy close handlers, so keep all three in step.
                     if (!(hh / ww <= (float)1.45) && !(hh / ww >= (float)1.7))
                         menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)8);
                     if (!(hh / ww >= (float)1.5))
                         menuslideobj.transform.localScale = new Vector3((float)4.8, (float)0.65, (float)8);
-                    if (!(hh / ww <= (float)1.7))
+                    if (!(hh / ww < (float)1.7))
                         menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)6.9);
                 }
                 // Closing info brings back the sound and social buttons that info_button hid, and
@@ -507,7 +507,7 @@ public class button_play : MonoBehaviour
                         menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)8);
                     if (!(hh / ww >= (float)1.5))
                         menuslideobj.transform.localScale = new Vector3((float)4.8, (float)0.65, (float)8);
-                    if (!(hh / ww <= (float)1.7))
+                    if (!(hh / ww < (float)1.7))
                         menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)6.9);
                 }
                 if (hit.transform.name == "b__levels_more_coins")
@@ -536,7 +536,7 @@ public class button_play : MonoBehaviour
                         menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)8);
                     if (!(hh / ww >= (float)1.5))
                         menuslideobj.transform.localScale = new Vector3((float)4.8, (float)0.65, (float)8);
-                    if (!(hh / ww <= (float)1.7))
+                    if (!(hh / ww < (float)1.7))
                         menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)6.9);
                 }
                 if (hit.transform.name == "show_achievments")
@@ -578,7 +578,7 @@ public class button_play : MonoBehaviour
                         cam.audio.Play();
                 }
                 // The two checks for each toggle read a state field that the coroutine changes
-                // only after its delay. The second check in the same tick therefore sees the old
+                // only after its delay. The second check in the same frame therefore sees the old
                 // value, and only one branch runs per tap.
                 if (hit.transform.name == "audio_state" && this.state == 1)
                 {

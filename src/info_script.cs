@@ -156,11 +156,11 @@ public class info_script : MonoBehaviour
                     if (music.vol == 1)
                         cam.audio.Play ();
                     // At a ratio between 1.45 and 1.5 both of the first two lines match, and the
-                    // later one wins. At exactly 1.7 none match and the scale is unchanged. A
-                    // 1920×1080 portrait screen (1.78) takes the third.
+                    // later one wins. A 1920×1080 portrait screen (1.78) takes the third, as does
+                    // exactly 1.7.
                     if (ScreenHeight / ScreenWidth > 1.45f && ScreenHeight / ScreenWidth < 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,8);
                     if ( ScreenHeight / ScreenWidth < 1.5f) menuslideobj.transform.localScale = new Vector3(4.8f,0.65f,8);
-                    if ( ScreenHeight / ScreenWidth > 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,6.9f);
+                    if ( ScreenHeight / ScreenWidth >= 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,6.9f);
                 }
                 if (hit.transform.name == "ok_info") { 
                     GameObject.Find ("info_text_dy").transform.localScale = Vector3.zero;
@@ -171,7 +171,7 @@ public class info_script : MonoBehaviour
                     // These are the same aspect ratio rules as when closing the tutorial.
                     if (ScreenHeight / ScreenWidth > 1.45f && ScreenHeight / ScreenWidth < 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,8);
                     if ( ScreenHeight / ScreenWidth < 1.5f) menuslideobj.transform.localScale = new Vector3(4.8f,0.65f,8);
-                    if ( ScreenHeight / ScreenWidth > 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,6.9f);
+                    if ( ScreenHeight / ScreenWidth >= 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,6.9f);
                 }
                 if (hit.transform.name == "ok_trophies") {
                     // Closing trophies turns the se_state and facebook3 renderers and colliders
@@ -186,7 +186,7 @@ public class info_script : MonoBehaviour
                     the_play_button.collider.enabled = true;
                     if (ScreenHeight / ScreenWidth > 1.45f && ScreenHeight / ScreenWidth < 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,8);
                     if ( ScreenHeight / ScreenWidth < 1.5f) menuslideobj.transform.localScale = new Vector3(4.8f,0.65f,8);
-                    if ( ScreenHeight / ScreenWidth > 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,6.9f);
+                    if ( ScreenHeight / ScreenWidth >= 1.7f) menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,6.9f);
                 }
             }
         }

@@ -11,7 +11,7 @@ public class laser : MonoBehaviour
 
 	Vector3 forward = new Vector3 (0, 0, 1);
 	Vector3 right = new Vector3 (1, 0, 0);
-	Vector3 up = new Vector3 (0, 0, 1);
+	Vector3 up = new Vector3 (0, 1, 0);
 
 	public Vector3 ori = new Vector3 (0, 0, 0);
 	
@@ -71,12 +71,11 @@ public class laser : MonoBehaviour
 		
 		RaycastHit hit = new RaycastHit ();
 		
-		Vector3 point = new Vector3 ();
+		Vector3 point = pos01 + ori * 100;
 		
-		float dist = 0;
+		float dist = 100;
 		
-		// Casts up to 100 units. On a miss, point stays at the world origin and dist stays 0,
-		// which counts as crossed.
+		// Casts up to 100 units. On a miss, the beam runs its full 100 units and counts as clear.
 		if (Physics.Raycast (pos01, ori, out hit, 100))
 		{
 			point = hit.point;

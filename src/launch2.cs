@@ -27,7 +27,7 @@ public class launch2 : MonoBehaviour
 		Vector3 F1 = new Vector3 (1.8f, 0, 0.3f);
 		Vector3 F2 = new Vector3 (-1.8f, 0, 0.3f);
 		Vector3 M = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
-		Vector3 destination = ((F1 - M).normalized + (F2 - M).normalized).normalized;
+		Vector3 destination = M + ((F1 - M).normalized + (F2 - M).normalized).normalized;
 
 
 		rigidbody.position = Vector3.MoveTowards (rigidbody.position, destination, Time.deltaTime);

@@ -17,7 +17,7 @@ public class launch4 : MonoBehaviour
 		Vector3 M = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 		// Midpoint direction between the markers, recomputed from the current position on each
 		// call.
-		Vector3 destination = ((F1 - M).normalized + (F2 - M).normalized).normalized;
+		Vector3 destination = M + ((F1 - M).normalized + (F2 - M).normalized).normalized;
 		rigidbody.position = Vector3.MoveTowards (rigidbody.position, destination, Time.deltaTime);
 
 	}

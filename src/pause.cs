@@ -48,7 +48,8 @@ public class pause : MonoBehaviour
 		}
 		
 		if(!oappause) {
-			this.renderer.material = cnt;
+			this.renderer.material = pus;
+			if (pausedImg) pausedImg.renderer.enabled = false;
 			playing =1;
 			Time.timeScale = 1;
 			pause_mask.collider.enabled = false;

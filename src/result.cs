@@ -157,8 +157,8 @@ public string level_string;
 
 	// Update is called once per frame
 	void Update () {
-		// done and the S_disks null check guard the start; finish may start on every frame until
-		// it reaches the line that sets done to 0.
+		// done and the S_disks null check guard the start; finish sets done to 0 as it begins, so
+		// it starts once.
 		if (done==1&&S_disks)
 		if (S_disks.disks==0 || object.Equals(GUI_timer.static_time, 0f)) {
 						StartCoroutine (finish ());
@@ -171,6 +171,7 @@ public string level_string;
 
 	public System.Collections.IEnumerator finish () {
 
+		done=0;
 
 		GameObject.Find("pausedImg(Clone)").renderer.enabled=false;
 
@@ -277,17 +278,15 @@ public string level_string;
 		((TextMesh)res_level_number.GetComponent(typeof(TextMesh))).text = level_string;
 
 		Debug.Log("score is: "+S_score.score+"one star amount is "+oneStar);
-		// Cleared here, after 1.3 seconds of waits; until then Update can start finish again.
-		done=0;
 		
 		int grow = 1;
 		if (score_obj)
 				Destroy (score_obj);
 		
 
-			// Ratios overlap: 1.45 to 1.5 matches both this and the next block, and exactly 1.7
-			// matches none, which leaves the zero scale set in Start. For example, 1920 by 1080
-			// gives about 1.78, so only the last block applies.
+			// Ratios overlap: 1.45 to 1.5 matches both this and the next block, and 1.7 and above
+			// takes the last. For example, 1920 by 1080 gives about 1.78, so only the last block
+			// applies.
 			if (hh / ww > 1.45f && hh / ww < 1.7f) {
 			transform.localScale = new Vector3 (0.28f, 0.28f, 0.28f);
 			Debug.Log("hh/ww > 1.45 && hh/ww < 1.7");
@@ -326,7 +325,7 @@ public string level_string;
 			
 			
 		}
-		if (hh / ww > 1.7f) {
+		if (hh / ww >= 1.7f) {
 			Debug.Log("hh/ww > 1.7");
 			
 			transform.localScale = new Vector3 (0.28f, 0.28f, 0.23f);

@@ -102,11 +102,11 @@ public partial class run : MonoBehaviour {
             // other, both +z.
             if (rigidbody) baby_1.rigidbody.AddForce(2000, 0, 2000);
             if (rigidbody) baby_2.rigidbody.AddForce(-2000, 0, 2000);
-            // After one second each copy loses its run script, so it stops clamping, scoring and
-            // splitting.
+            // After one second each copy still in play loses its run script, so it stops clamping,
+            // scoring and splitting.
             yield return new WaitForSeconds(1);
-            UnityEngine.Object.Destroy(baby_1.GetComponent("run"));
-            UnityEngine.Object.Destroy(baby_2.GetComponent("run"));
+            if (baby_1) UnityEngine.Object.Destroy(baby_1.GetComponent("run"));
+            if (baby_2) UnityEngine.Object.Destroy(baby_2.GetComponent("run"));
         }
     }
     public virtual void Update() {
@@ -127,20 +127,20 @@ public partial class run : MonoBehaviour {
             position.x = -1.67f;
             transform.position = position;
         }
-        // Adds the total elapsed time each frame, so the timer grows faster the longer the level
-        // runs, and it is truncated to an int.
-        bomb_timer = ((int)(bomb_timer + Time.fixedTime));
+        // Counts frames, so a bomb level splits a moving disk every 251 frames.
+        bomb_timer = (bomb_timer + 1);
         // Splitting only happens when bomb_level equals 1 (Boo runtime equality on an object
         // field).
         if (bomb_timer > 250) if (RuntimeServices.EqualityOperator(bomb_level, 1)) {
             bomb_timer = 0;
+            // Each line destroys one earlier split copy at once, so the next Find sees another; up
+            // to five are cleared before the new split.
+            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.DestroyImmediate(GameObject.Find("disk(Clone)(Clone)"));
+            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.DestroyImmediate(GameObject.Find("disk(Clone)(Clone)"));
+            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.DestroyImmediate(GameObject.Find("disk(Clone)(Clone)"));
+            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.DestroyImmediate(GameObject.Find("disk(Clone)(Clone)"));
+            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.DestroyImmediate(GameObject.Find("disk(Clone)(Clone)"));
             StartCoroutine("split");
-            // Each line destroys at most one split copy, so up to five are cleared per split.
-            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.Destroy(GameObject.Find("disk(Clone)(Clone)"));
-            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.Destroy(GameObject.Find("disk(Clone)(Clone)"));
-            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.Destroy(GameObject.Find("disk(Clone)(Clone)"));
-            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.Destroy(GameObject.Find("disk(Clone)(Clone)"));
-            if (GameObject.Find("disk(Clone)(Clone)")) UnityEngine.Object.Destroy(GameObject.Find("disk(Clone)(Clone)"));
         }
         // Refreshed every frame so the pop-up methods can remove earlier pop-ups before showing a
         // new one.

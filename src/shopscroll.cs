@@ -452,16 +452,16 @@ public class shopscroll  : MonoBehaviour
 				PlayerPrefs.SetInt("openshop",0);
 			the_play_button.collider.enabled = true;
 			
-			// Aspect picks the menu scale. Example: 1920/1080 = 1.78 takes the last branch, and
-			// 1.6 takes the first. Between 1.45 and 1.5 both of the first two match and the second
-			// wins. Exactly 1.7 matches none.
+			// Aspect picks the menu scale. Example: 1920/1080 = 1.78 takes the last branch, as does
+			// exactly 1.7, and 1.6 takes the first. Between 1.45 and 1.5 both of the first two match
+			// and the second wins.
 			if(hh/ww > 1.45f && hh/ww < 1.7f)
 			menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,8);
 			
 			if(hh/ww < 1.5f)
 			menuslideobj.transform.localScale = new Vector3(4.8f,0.65f,8);
 			
-			if(hh/ww > 1.7f)
+			if(hh/ww >= 1.7f)
 			menuslideobj.transform.localScale = new Vector3(5.4f,0.55f,6.9f);
 			
 				if(music.vol == 1)

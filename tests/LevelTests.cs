@@ -134,10 +134,21 @@ public class LevelTests : Play
 
         Level(5);
         Part<run>("disk").bomb_level = 1;
-        Host.Run(6);
+        Host.Step(200); // a disc lives 2 s: it is thrown as the bomb's frame count nears 250
         Flick(0);
         for (int i = 0; i < 60 && !Go("disk(Clone)(Clone)"); i++) Host.Step();
-        Near(0.16f, Scale("disk(Clone)(Clone)").x);
+        GameObject[] halves = Copies();
+        Assert.Equal(2, halves.Length);
+        Near(0.16f, halves[0].transform.localScale.x);
+        Host.Step(200);
+        Assert.True(halves[0] && halves[1]);
+        Host.Step(60);
+        Assert.Empty(Copies());
+    }
+
+    static GameObject[] Copies()
+    {
+        return System.Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "disk(Clone)(Clone)");
     }
 
     [Fact]
@@ -329,10 +340,16 @@ public class LevelTests : Play
                 beam.obj_Score = Go("GUI_score").GetComponent<GUI_score>();
                 Scenes.Obj(type + "_wall").At(2.5f, 0, type == "red" ? 0.5f : 1.5f).Sized(0.2f, 1, 1).With<Collider>();
             }
+            laser up = Scenes.Obj("up_laser").At(20, 0, 0).Add<laser>();
+            up.sender = up.gameObject;
+            up.direction = "up";
+            up.LLL = Scenes.Obj("up_lamp").With<Light>();
+            up.obj_Score = Go("GUI_score").GetComponent<GUI_score>();
+            Scenes.Obj("up_wall").At(20, 0, 1).Sized(1, 1, 0.2f).With<Collider>();
         });
         Score.score = 100;
         Host.Step();
-        Assert.Equal(0, Go("red_lamp").light.intensity);
+        Assert.Equal(0, Go("red_lamp").light.intensity + Go("up_lamp").light.intensity);
         Assert.Equal(100, Score.score);
         GameObject block = Scenes.Obj("block").At(0, 0, 0.5f).Sized(0.2f, 1, 0.2f).With<Collider>();
         Host.Step(5);

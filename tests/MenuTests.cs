@@ -84,6 +84,7 @@ public class MenuTests : Play
         Host.Tap(Go("arrow"));
         Assert.Equal(-1, move["camera2"].speed);
         Assert.Equal(0, music.levels_is_pressed);
+        Host.FrameTime = 0.04f; // two physics steps in the frame the tap ends in
         Host.Tap(Go("fblogin"));
         Assert.Equal(100, PlayerPrefs.GetInt("cash"));
         Assert.Equal(100, buying.static_gcoins);

@@ -94,7 +94,7 @@ public class PropsTests : Play
             Scenes.Obj("mask").At(3, -1, 0).Tagged("mask").With<Collider>().With<touchable>();
             Scenes.Obj("api").With<api_example>();
             Scenes.Obj("keys").With<keyboard>();
-            Scenes.Obj("launch").With<Rigidbody>().With<launch>();
+            Scenes.Obj("launch").At(1, 0, 0).With<Rigidbody>().With<launch>();
             Scenes.Obj("launch2").At(0, 0, -2).With<Rigidbody>().With<launch2>();
             Scenes.Obj("launch3").With<Rigidbody>().With<launch3>();
             Scenes.Obj("launch4").With<Rigidbody>().With<launch4>();
@@ -136,6 +136,8 @@ public class PropsTests : Play
         Host.Release("up");
         Host.Run(0.6f);
         Assert.True(Part<launch2>("launch2").toggle_launch);
+        Near(0.3f, Go("launch").transform.position.z, 0.03f);
+        Assert.True(Go("launch").transform.position.x > 0.9f);
         Host.Run(2.1f);
         Assert.True(Go("launch3").transform.position.z > 0 && Go("launch4").transform.position.z > 0);
 

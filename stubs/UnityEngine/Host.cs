@@ -82,7 +82,7 @@ namespace UnityEngine
             foreach (GameObject g in scene.ToList()) DestroyNow(g);
             scene.Clear(); kept.Clear(); routines.Clear(); invocations.Clear(); doomed.Clear(); overlaps.Clear(); ids.Clear();
             Exceptions.Clear(); Log.Clear();
-            time = fixedTime = levelLoadTime = 0; deltaTime = 0; timeScale = 1; frame = 0; pendingLoad = -1;
+            time = fixedTime = levelLoadTime = 0; deltaTime = 0; timeScale = 1; frame = 0; pendingLoad = -1; FrameTime = FixedStep;
             touches = new Touch[0]; keys.Clear(); keysLastFrame.Clear(); acceleration = Vector3.zero;
             QuitAsked = false;
         }
@@ -280,7 +280,7 @@ namespace UnityEngine
             foreach (KeyValuePair<Object, double> d in doomed.ToList())
                 if (d.Value <= time + 1e-6) { doomed.Remove(d); DestroyNow(d.Key); }
         }
-        static void DestroyNow(Object obj)
+        internal static void DestroyNow(Object obj)
         {
             if (obj.destroyed) return;
             obj.destroyed = true;

@@ -26,6 +26,7 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { Host.Destroy(obj, 0); }
         public static void Destroy(Object obj, float t) { Host.Destroy(obj, t); }
+        public static void DestroyImmediate(Object obj) { Host.DestroyNow(obj); }
         public static Object Instantiate(Object original) { return Host.Instantiate(original, null, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Host.Instantiate(original, position, rotation); }
         public static void DontDestroyOnLoad(Object target) { Host.Keep(target); }
