@@ -1,7 +1,4 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -96,7 +93,7 @@ public class button_play : MonoBehaviour
     public virtual void Start()
     {
         unlock_txt_3 = GameObject.Find("Unlock_txt_03");
-        Debug.Log((object)RuntimeServices.op_Addition("ooooooo ", this.name));
+        Debug.Log("ooooooo " + this.name);
         stxt1 = GameObject.Find("shelf_txt_1");
         stxt2 = GameObject.Find("shelf_txt_2");
         barshop = GameObject.Find("barshop");
@@ -108,10 +105,10 @@ public class button_play : MonoBehaviour
         menuslideobj = GameObject.Find("mm");
         // Hides the info panel by shrinking it almost to nothing rather than disabling it. The
         // "ok_info" tap restores the same tiny scale, and "info_button" restores the full size.
-        info.transform.localScale = new Vector3((float)0.0001, (float)0.0001, (float)0.0001);
+        info.transform.localScale = new Vector3(0.0001f, 0.0001f, 0.0001f);
         the_play_button = GameObject.Find("levels");
         ok_shop_obj = GameObject.Find("shop");
-        se_state = (int)PlayerPrefs.GetInt("se_state");
+        se_state = PlayerPrefs.GetInt("se_state");
         // The loading screen is kept in a static field, so it outlives this component and can be
         // reached without a reference to it.
         loading_screen = (GameObject)Object.Instantiate(Resources.Load("loading_screen"));
@@ -119,36 +116,36 @@ public class button_play : MonoBehaviour
         // camera keeps whatever pose it already has.
         if (music.to_grid == 0)
         {
-            GameObject.Find("Main Camera").transform.position = new Vector3((float)-60, (float)92, (float)-89.24);
+            GameObject.Find("Main Camera").transform.position = new Vector3(-60, 92, -89.24f);
             Quaternion quaternion = GameObject.Find("Main Camera").transform.rotation;
-            quaternion.eulerAngles = new Vector3((float)0, (float)0, (float)0);
+            quaternion.eulerAngles = new Vector3(0, 0, 0);
             GameObject.Find("Main Camera").transform.rotation = quaternion;
         }
         shelf_shop = GameObject.Find("shelf_shop");
         canbuy = 0;
-        Debug.Log((object)RuntimeServices.op_Addition(">>>>>>>", this.name));
-        this.go = (GameObject)GameObject.Find("ppmanager");
+        Debug.Log(">>>>>>>" + this.name);
+        this.go = GameObject.Find("ppmanager");
         // PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install counts as a first
         // play. The flag is written before the tutorial plays, so it shows only once even if the
         // session ends during it.
-        this.first_play = (int)PlayerPrefs.GetInt("first_play");
+        this.first_play = PlayerPrefs.GetInt("first_play");
         if (this.first_play == 0)
         {
             PlayerPrefs.SetInt("first_play", 1);
-            GameObject.Find("tut_slide").animation["tutslide"].speed = (float)1;
+            GameObject.Find("tut_slide").animation["tutslide"].speed = 1;
             GameObject.Find("tut_slide").animation.Play();
             // The main menu is hidden while the tutorial slide covers the screen. The tutorial
             // close handler in Update scales it back.
             GameObject.Find("mm").transform.localScale = Vector3.zero;
         }
-        this.gc = (GameObject)GameObject.Find("music_player");
+        this.gc = GameObject.Find("music_player");
         the_play_button = GameObject.Find("levels");
-        Time.timeScale = (float)1;
+        Time.timeScale = 1;
         // From here on, tilt_state and lng_state hold the next value a tap will apply, not the
         // saved one. The saved value is read and then advanced one step around its cycle. Example:
         // a saved tilt of 40 becomes tilt_state 70, so the next tap runs tilt70.
-        tilt_state = (int)PlayerPrefs.GetInt("tilt_factor");
-        lng_state = (int)PlayerPrefs.GetInt("language");
+        tilt_state = PlayerPrefs.GetInt("tilt_factor");
+        lng_state = PlayerPrefs.GetInt("language");
         // Tilt cycle: 20 -> 40 -> 70 -> 20. Any other saved value, including 0 from a missing key,
         // stays as it is, and none of the tilt tap handlers will match it.
         if (tilt_state == 20)
@@ -165,8 +162,8 @@ public class button_play : MonoBehaviour
             lng_state = 2;
         else if (lng_state == 2)
             lng_state = 0;
-        print((object)RuntimeServices.op_Addition("current language is", (object)PlayerPrefs.GetInt("language")));
-        print((object)RuntimeServices.op_Addition("current tilt is", (object)PlayerPrefs.GetInt("tilt_factor")));
+        print("current language is" + PlayerPrefs.GetInt("language"));
+        print("current tilt is" + PlayerPrefs.GetInt("tilt_factor"));
         // Because tilt_state is already one step ahead, each check shows the material of the saved
         // value. tilt_state 20 means 70 was saved, so t70 is shown. The language icon gets no
         // material here.
@@ -182,28 +179,28 @@ public class button_play : MonoBehaviour
         {
             GameObject.Find("se_state").renderer.material = sestate_red;
             music.vol = 0;
-            Debug.Log((object)"se state = 0");
+            Debug.Log("se state = 0");
         }
         if (PlayerPrefs.GetInt("se_state") == 1)
         {
             GameObject.Find("se_state").renderer.material = sestate_bw;
             music.vol = 1;
-            Debug.Log((object)"se state = 1");
+            Debug.Log("se state = 1");
         }
         // The "openshop" pref opens the shop panel in place of the main menu. Nothing in this
         // class clears that key, so the panel opens on every load while the key stays at 1.
         if (PlayerPrefs.GetInt("openshop") == 1)
         {
-            this.openshop = (object)1;
-            Debug.Log((object)"openshop");
+            this.openshop = 1;
+            Debug.Log("openshop");
         }
         // openshop is an object field, so the comparison goes through the runtime equality helper
         // rather than a plain int check.
-        if (RuntimeServices.EqualityOperator((object)this.openshop, (object)1))
+        if (RuntimeServices.EqualityOperator(this.openshop, 1))
         {
-            GameObject.Find("shop").transform.localScale = new Vector3((float)4.5, (float)1.5, (float)4.5);
+            GameObject.Find("shop").transform.localScale = new Vector3(4.5f, 1.5f, 4.5f);
             GameObject.Find("mm").transform.localScale = Vector3.zero;
-            Debug.Log((object)"perform_openshop");
+            Debug.Log("perform_openshop");
         }
     }
 
@@ -214,7 +211,7 @@ public class button_play : MonoBehaviour
     /// </summary>
     public virtual IEnumerator mute()
     {
-        yield return (object)new WaitForSeconds((float)0.05);
+        yield return new WaitForSeconds(0.05f);
         // The "state" pref is written here but is not read back in Start. After a reload, state
         // starts at its default of 1, so the first audio tap mutes.
         PlayerPrefs.SetInt("state", 0);
@@ -225,7 +222,7 @@ public class button_play : MonoBehaviour
 
     public virtual IEnumerator unmute()
     {
-        yield return (object)new WaitForSeconds((float)0.05);
+        yield return new WaitForSeconds(0.05f);
         PlayerPrefs.SetInt("state", 1);
         music.vol = 1;
         state_obj.renderer.enabled = false;
@@ -238,20 +235,20 @@ public class button_play : MonoBehaviour
     /// </summary>
     public virtual IEnumerator se_mute()
     {
-        yield return (object)new WaitForSeconds((float)0.05);
+        yield return new WaitForSeconds(0.05f);
         music.vol = 0;
         PlayerPrefs.SetInt("se_state", 0);
-        Debug.Log((object)PlayerPrefs.GetInt("se_state"));
+        Debug.Log(PlayerPrefs.GetInt("se_state"));
         GameObject.Find("se_state").renderer.material = sestate_red;
         se_state = 0;
     }
 
     public virtual IEnumerator se_unmute()
     {
-        yield return (object)new WaitForSeconds((float)0.05);
+        yield return new WaitForSeconds(0.05f);
         music.vol = 1;
         PlayerPrefs.SetInt("se_state", 1);
-        Debug.Log((object)PlayerPrefs.GetInt("se_state"));
+        Debug.Log(PlayerPrefs.GetInt("se_state"));
         GameObject.Find("se_state").renderer.material = sestate_bw;
         se_state = 1;
     }
@@ -259,7 +256,7 @@ public class button_play : MonoBehaviour
     public virtual IEnumerator tilt40()
     {
         // Saves 40 and sets the next tap to 70, keeping the cycle described in Start.
-        yield return (object)new WaitForSeconds((float)0.1);
+        yield return new WaitForSeconds(0.1f);
         PlayerPrefs.SetInt("tilt_factor", 40);
         tilt_obj.renderer.material = t40;
         tilt_state = 70;
@@ -267,7 +264,7 @@ public class button_play : MonoBehaviour
 
     public virtual IEnumerator tilt70()
     {
-        yield return (object)new WaitForSeconds((float)0.1);
+        yield return new WaitForSeconds(0.1f);
         PlayerPrefs.SetInt("tilt_factor", 70);
         tilt_obj.renderer.material = t70;
         tilt_state = 20;
@@ -275,7 +272,7 @@ public class button_play : MonoBehaviour
 
     public virtual IEnumerator tilt20()
     {
-        yield return (object)new WaitForSeconds((float)0.1);
+        yield return new WaitForSeconds(0.1f);
         PlayerPrefs.SetInt("tilt_factor", 20);
         tilt_obj.renderer.material = t20;
         tilt_state = 40;
@@ -285,7 +282,7 @@ public class button_play : MonoBehaviour
     {
         // Saves language 0 and sets the next tap to 1, so the three language coroutines rotate 0
         // -> 1 -> 2 -> 0.
-        yield return (object)new WaitForSeconds((float)0.1);
+        yield return new WaitForSeconds(0.1f);
         PlayerPrefs.SetInt("language", 0);
         lng_obj.renderer.material = mat_e;
         lng_state = 1;
@@ -293,7 +290,7 @@ public class button_play : MonoBehaviour
 
     public virtual IEnumerator turkish()
     {
-        yield return (object)new WaitForSeconds((float)0.1);
+        yield return new WaitForSeconds(0.1f);
         PlayerPrefs.SetInt("language", 1);
         lng_obj.renderer.material = mat_t;
         lng_state = 2;
@@ -301,7 +298,7 @@ public class button_play : MonoBehaviour
 
     public virtual IEnumerator arabic()
     {
-        yield return (object)new WaitForSeconds((float)0.1);
+        yield return new WaitForSeconds(0.1f);
         PlayerPrefs.SetInt("language", 2);
         lng_obj.renderer.material = mat_a;
         lng_state = 0;
@@ -327,7 +324,7 @@ public class button_play : MonoBehaviour
         music.levels_is_pressed = 1;
         if (buying.static_gcoins >= Planet_Price)
         {
-            Debug.Log((object)"did_buy!!!!");
+            Debug.Log("did_buy!!!!");
             PlayerPrefs.SetInt("cash", PlayerPrefs.GetInt("cash") - Planet_Price);
             buying.static_gcoins -= Planet_Price;
             // Disables the buy button right after the purchase, so a second tap on the same popup
@@ -335,13 +332,13 @@ public class button_play : MonoBehaviour
             GameObject.Find("um_b2").collider.enabled = false;
             GameObject.Find("um_b2").renderer.enabled = false;
             Vector3 vector3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-            vector3.z = (float)-1.6;
+            vector3.z = -1.6f;
             GameObject.Find("Unlock_txt_03").transform.localPosition = vector3;
             GameObject.Find("Unlock_txt_04").renderer.enabled = false;
             // Each world clears its own lock object and saves an L_* flag of 1. The lock tap
             // handlers in Update check that flag, so an unlocked world no longer opens the
             // buy popup.
-            if (Planet_Name == "JEANZITUR" && (bool)GameObject.Find("lock_C2"))
+            if (Planet_Name == "JEANZITUR" && GameObject.Find("lock_C2"))
             {
                 GameObject.Find("lock_C2").active = false;
                 PlayerPrefs.SetInt("L_C2", 1);
@@ -350,7 +347,7 @@ public class button_play : MonoBehaviour
             {
                 GameObject.Find("garage_icon").renderer.material = this.bwgarage;
                 GameObject.Find("garage_title").renderer.material = this.textgarage;
-                if ((bool)GameObject.Find("lock_G1"))
+                if (GameObject.Find("lock_G1"))
                 {
                     GameObject.Find("lock_G1").active = false;
                     PlayerPrefs.SetInt("L_G1", 1);
@@ -360,7 +357,7 @@ public class button_play : MonoBehaviour
             {
                 GameObject.Find("music_icon").renderer.material = this.bwmusic;
                 GameObject.Find("music_title").renderer.material = this.textmusic;
-                if ((bool)GameObject.Find("lock_N1"))
+                if (GameObject.Find("lock_N1"))
                 {
                     GameObject.Find("lock_N1").active = false;
                     PlayerPrefs.SetInt("L_N1", 1);
@@ -368,47 +365,47 @@ public class button_play : MonoBehaviour
             }
             // WOODINTON unlocks levels W2 to W10 one by one. Each is skipped if its lock object is
             // not found, and in that case its pref is not written either.
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W2"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W2"))
             {
                 GameObject.Find("lock_W2").active = false;
                 PlayerPrefs.SetInt("L_W2", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W3"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W3"))
             {
                 GameObject.Find("lock_W3").active = false;
                 PlayerPrefs.SetInt("L_W3", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W4"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W4"))
             {
                 GameObject.Find("lock_W4").active = false;
                 PlayerPrefs.SetInt("L_W4", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W5"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W5"))
             {
                 GameObject.Find("lock_W5").active = false;
                 PlayerPrefs.SetInt("L_W5", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W6"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W6"))
             {
                 GameObject.Find("lock_W6").active = false;
                 PlayerPrefs.SetInt("L_W6", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W7"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W7"))
             {
                 GameObject.Find("lock_W7").active = false;
                 PlayerPrefs.SetInt("L_W7", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W8"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W8"))
             {
                 GameObject.Find("lock_W8").active = false;
                 PlayerPrefs.SetInt("L_W8", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W9"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W9"))
             {
                 GameObject.Find("lock_W9").active = false;
                 PlayerPrefs.SetInt("L_W9", 1);
             }
-            if (Planet_Name == "WOODINTON" && (bool)GameObject.Find("lock_W10"))
+            if (Planet_Name == "WOODINTON" && GameObject.Find("lock_W10"))
             {
                 GameObject.Find("lock_W10").active = false;
                 PlayerPrefs.SetInt("L_W10", 1);
@@ -417,7 +414,7 @@ public class button_play : MonoBehaviour
             {
                 GameObject.Find("candy_icon").renderer.material = this.bwcandy;
                 GameObject.Find("candy_title").renderer.material = this.textcandy;
-                if ((bool)GameObject.Find("lock_Y1"))
+                if (GameObject.Find("lock_Y1"))
                 {
                     GameObject.Find("lock_Y1").active = false;
                     PlayerPrefs.SetInt("L_Y1", 1);
@@ -436,33 +433,33 @@ public class button_play : MonoBehaviour
         // On Android the back button reports as KeyCode.Escape, so it quits from the menu.
         if (Input.GetKeyDown(KeyCode.Escape))
             Application.Quit();
-        ((TextMesh)unlock_txt_3.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have ", (object)buying.inctot), " Coins.");
+        ((TextMesh)unlock_txt_3.GetComponent(typeof(TextMesh))).text = "You have " + buying.inctot + " Coins.";
         Touch touch = default(Touch);
         Ray ray = default(Ray);
         // Only the last touch in the list survives the loop, so with several fingers down the last
         // one decides the ray. With no touch the ray and touch stay default, and a zero ray is not
         // expected to hit anything.
-        for (int i = (int)0; i < Input.touchCount; i += 1)
+        for (int i = 0; i < Input.touchCount; i += 1)
         {
-            touch = Input.GetTouch((int)i);
-            ray = Camera.main.ScreenPointToRay((Vector3)touch.position);
+            touch = Input.GetTouch(i);
+            ray = Camera.main.ScreenPointToRay(touch.position);
         }
         // The raycast uses 80 units, not CastRayDistance.
-        if (Physics.Raycast(ray, out hit, (float)80))
+        if (Physics.Raycast(ray, out hit, 80))
         {
             // Scrolling counts only swipes moving more than 10 pixels in one frame. The shop shelf
             // moves 0.66 per frame and the trophy shelf 1. Example: a 12 px upward drag adds 0.66
             // to shopscroll and 1 to trophyscroll.
             if (music.ne == 0)
             {
-                if (!(touch.deltaPosition.y <= (float)10))
-                    shopscroll += (float)0.66;
-                if (!(touch.deltaPosition.y >= (float)-10))
-                    shopscroll -= (float)0.66;
-                if (!(touch.deltaPosition.y <= (float)10))
-                    trophyscroll += (float)1;
-                if (!(touch.deltaPosition.y >= (float)-10))
-                    trophyscroll -= (float)1;
+                if (!(touch.deltaPosition.y <= 10))
+                    shopscroll += 0.66f;
+                if (!(touch.deltaPosition.y >= -10))
+                    shopscroll -= 0.66f;
+                if (!(touch.deltaPosition.y <= 10))
+                    trophyscroll += 1;
+                if (!(touch.deltaPosition.y >= -10))
+                    trophyscroll -= 1;
             }
             // All taps act on release, so a drag that ends off a button does nothing.
             if (touch.phase == TouchPhase.Ended)
@@ -471,8 +468,8 @@ public class button_play : MonoBehaviour
                 // disables its OK button.
                 if (hit.transform.name == "ok_tut" || hit.transform.name == "tut_slide")
                 {
-                    GameObject.Find("tut_slide").animation["tutslide"].normalizedTime = (float)1;
-                    GameObject.Find("tut_slide").animation["tutslide"].speed = (float)-1;
+                    GameObject.Find("tut_slide").animation["tutslide"].normalizedTime = 1;
+                    GameObject.Find("tut_slide").animation["tutslide"].speed = -1;
                     GameObject.Find("tut_slide").animation.Play();
                     GameObject.Find("ok_tut").renderer.enabled = false;
                     GameObject.Find("ok_tut").collider.enabled = false;
@@ -483,12 +480,12 @@ public class button_play : MonoBehaviour
                     // branch applies, as does exactly 1.7. A ratio of 1.6 uses the first branch,
                     // and 1.48 meets both the first and second, so the second wins. The same block
                     // repeats in the info and trophy close handlers, so keep all three in step.
-                    if (!(hh / ww <= (float)1.45) && !(hh / ww >= (float)1.7))
-                        menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)8);
-                    if (!(hh / ww >= (float)1.5))
-                        menuslideobj.transform.localScale = new Vector3((float)4.8, (float)0.65, (float)8);
-                    if (!(hh / ww < (float)1.7))
-                        menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)6.9);
+                    if (!(hh / ww <= 1.45f) && !(hh / ww >= 1.7f))
+                        menuslideobj.transform.localScale = new Vector3(5.4f, 0.55f, 8);
+                    if (!(hh / ww >= 1.5f))
+                        menuslideobj.transform.localScale = new Vector3(4.8f, 0.65f, 8);
+                    if (!(hh / ww < 1.7f))
+                        menuslideobj.transform.localScale = new Vector3(5.4f, 0.55f, 6.9f);
                 }
                 // Closing info brings back the sound and social buttons that info_button hid, and
                 // re-enables the play button collider.
@@ -501,19 +498,19 @@ public class button_play : MonoBehaviour
                     GameObject.Find("info_text_dy").transform.localScale = Vector3.zero;
                     if (music.vol == 1)
                         cam.audio.Play();
-                    info.transform.localScale = new Vector3((float)0.0001, (float)0.0001, (float)0.0001);
+                    info.transform.localScale = new Vector3(0.0001f, 0.0001f, 0.0001f);
                     the_play_button.collider.enabled = true;
-                    if (!(hh / ww <= (float)1.45) && !(hh / ww >= (float)1.7))
-                        menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)8);
-                    if (!(hh / ww >= (float)1.5))
-                        menuslideobj.transform.localScale = new Vector3((float)4.8, (float)0.65, (float)8);
-                    if (!(hh / ww < (float)1.7))
-                        menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)6.9);
+                    if (!(hh / ww <= 1.45f) && !(hh / ww >= 1.7f))
+                        menuslideobj.transform.localScale = new Vector3(5.4f, 0.55f, 8);
+                    if (!(hh / ww >= 1.5f))
+                        menuslideobj.transform.localScale = new Vector3(4.8f, 0.65f, 8);
+                    if (!(hh / ww < 1.7f))
+                        menuslideobj.transform.localScale = new Vector3(5.4f, 0.55f, 6.9f);
                 }
                 if (hit.transform.name == "b__levels_more_coins")
                 {
-                    GameObject.Find("unlock_message").transform.localScale = new Vector3((float)0, (float)0, (float)0);
-                    GameObject.Find("ne_message").transform.localScale = new Vector3((float)2.5, (float)0.5, (float)1.83);
+                    GameObject.Find("unlock_message").transform.localScale = new Vector3(0, 0, 0);
+                    GameObject.Find("ne_message").transform.localScale = new Vector3(2.5f, 0.5f, 1.83f);
                     music.levels_is_pressed = 1;
                 }
                 // Adds 100 to the cash pref, then loads the coin balance from "tempGCoin", a value
@@ -523,25 +520,25 @@ public class button_play : MonoBehaviour
                 {
                     PlayerPrefs.SetInt("cash", PlayerPrefs.GetInt("cash") + 100);
                     GameObject.Find("ppmanager").SendMessage("GetSecureGoldenCoin");
-                    buying.static_gcoins = (int)PlayerPrefs.GetInt("tempGCoin");
+                    buying.static_gcoins = PlayerPrefs.GetInt("tempGCoin");
                     PlayerPrefs.DeleteKey("tempGCoin");
                 }
                 if (hit.transform.name == "ok_trophies")
                 {
                     if (music.vol == 1)
                         cam.audio.Play();
-                    GameObject.Find("trophies").transform.localScale = new Vector3((float)0.0001, (float)0.0001, (float)0.0001);
+                    GameObject.Find("trophies").transform.localScale = new Vector3(0.0001f, 0.0001f, 0.0001f);
                     the_play_button.collider.enabled = true;
-                    if (!(hh / ww <= (float)1.45) && !(hh / ww >= (float)1.7))
-                        menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)8);
-                    if (!(hh / ww >= (float)1.5))
-                        menuslideobj.transform.localScale = new Vector3((float)4.8, (float)0.65, (float)8);
-                    if (!(hh / ww < (float)1.7))
-                        menuslideobj.transform.localScale = new Vector3((float)5.4, (float)0.55, (float)6.9);
+                    if (!(hh / ww <= 1.45f) && !(hh / ww >= 1.7f))
+                        menuslideobj.transform.localScale = new Vector3(5.4f, 0.55f, 8);
+                    if (!(hh / ww >= 1.5f))
+                        menuslideobj.transform.localScale = new Vector3(4.8f, 0.65f, 8);
+                    if (!(hh / ww < 1.7f))
+                        menuslideobj.transform.localScale = new Vector3(5.4f, 0.55f, 6.9f);
                 }
                 if (hit.transform.name == "show_achievments")
                 {
-                    Debug.Log((object)"achievments!!!!!!!!");
+                    Debug.Log("achievments!!!!!!!!");
                 }
                 // Destroys the message object. Any later access to message sees a destroyed
                 // object.
@@ -550,7 +547,7 @@ public class button_play : MonoBehaviour
                     read_message = 1;
                     if (music.vol == 1)
                         cam.audio.Play();
-                    Object.Destroy((Object)this.message);
+                    Object.Destroy(this.message);
                 }
                 // Opening info hides the sound-effects and social buttons so their colliders
                 // cannot catch taps through the panel.
@@ -560,17 +557,17 @@ public class button_play : MonoBehaviour
                     GameObject.Find("se_state").collider.enabled = false;
                     GameObject.Find("facebook3").renderer.enabled = false;
                     GameObject.Find("facebook3").collider.enabled = false;
-                    info.transform.localScale = new Vector3((float)4, (float)1.8, (float)2.5);
-                    GameObject.Find("info_text_dy").transform.localScale = new Vector3((float)0.5, (float)0.5, (float)0.5);
+                    info.transform.localScale = new Vector3(4, 1.8f, 2.5f);
+                    GameObject.Find("info_text_dy").transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
                     if (music.vol == 1)
                         cam.audio.Play();
                     GameObject.Find("mm").transform.localScale = Vector3.zero;
-                    Debug.Log((object)"info_button");
+                    Debug.Log("info_button");
                 }
                 // The phase check repeats the outer one and so never filters anything more.
                 if (hit.transform.name == "tutorial" && touch.phase == TouchPhase.Ended)
                 {
-                    GameObject.Find("tut_slide").animation["tutslide"].speed = (float)1;
+                    GameObject.Find("tut_slide").animation["tutslide"].speed = 1;
                     GameObject.Find("tut_slide").animation.Play();
                     GameObject.Find("ok_tut").renderer.enabled = true;
                     GameObject.Find("ok_tut").collider.enabled = true;
@@ -624,7 +621,7 @@ public class button_play : MonoBehaviour
                 }
                 if (hit.transform.name == "opti_button")
                 {
-                    opti.transform.localScale = new Vector3((float)4, (float)1.8, (float)2.5);
+                    opti.transform.localScale = new Vector3(4, 1.8f, 2.5f);
                     if (music.vol == 1)
                         cam.audio.Play();
                     GameObject.Find("mm").transform.localScale = Vector3.zero;
@@ -644,7 +641,7 @@ public class button_play : MonoBehaviour
                     GameObject.Find("se_state").collider.enabled = false;
                     GameObject.Find("se_state").renderer.enabled = false;
                     GameObject.Find("facebook3").renderer.enabled = false;
-                    GameObject.Find("trophies").transform.localScale = new Vector3((float)4.5, (float)1.5, (float)4.5);
+                    GameObject.Find("trophies").transform.localScale = new Vector3(4.5f, 1.5f, 4.5f);
                     if (music.vol == 1)
                         cam.audio.Play();
                     GameObject.Find("mm").transform.localScale = Vector3.zero;
@@ -654,9 +651,9 @@ public class button_play : MonoBehaviour
                 if (hit.transform.name == "levels")
                 {
                     music.levels_is_pressed = 1;
-                    Debug.Log((object)RuntimeServices.op_Addition("levels_state_", (object)music.levels_is_pressed));
-                    cam.animation["camera2"].speed = (float)1.01;
-                    cam.animation.Play((string)"camera2");
+                    Debug.Log("levels_state_" + music.levels_is_pressed);
+                    cam.animation["camera2"].speed = 1.01f;
+                    cam.animation.Play("camera2");
                     if (music.vol == 1)
                         cam.audio.Play();
                 }
@@ -668,17 +665,17 @@ public class button_play : MonoBehaviour
                 {
                     music.levels_is_pressed = 0;
                     GameObject.Find("um_b2").collider.enabled = true;
-                    Planet_Name = (string)"CANDIPTUNE";
-                    Planet_Price = (int)5000;
+                    Planet_Name = "CANDIPTUNE";
+                    Planet_Price = 5000;
                     Vector3 vector3 = GameObject.Find("Unlock_txt_01").transform.localPosition;
-                    vector3.x = (float)-2.7;
+                    vector3.x = -2.7f;
                     GameObject.Find("Unlock_txt_01").transform.localPosition = vector3;
                     Vector3 vector3_1 = GameObject.Find("Unlock_txt_02").transform.localPosition;
-                    vector3_1.x = (float)-2.7;
+                    vector3_1.x = -2.7f;
                     GameObject.Find("Unlock_txt_02").transform.localPosition = vector3_1;
-                    ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = (string)"Unlock CANDIPTUNE for";
-                    ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = (string)"5,000 coins?";
-                    GameObject.Find("unlock_message").transform.localScale = new Vector3((float)3, (float)0.45, (float)1.9);
+                    ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = "Unlock CANDIPTUNE for";
+                    ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = "5,000 coins?";
+                    GameObject.Find("unlock_message").transform.localScale = new Vector3(3, 0.45f, 1.9f);
                     // The two balance checks cover all cases and exclude each other, so exactly
                     // one layout is applied. Example: 4,999 coins against 5,000 shows the
                     // more-coins option.
@@ -687,12 +684,12 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").renderer.enabled = false;
                         GameObject.Find("BUYTEXT").collider.enabled = false;
                         GameObject.Find("b__levels_more_coins").collider.enabled = true;
-                        Debug.Log((object)"quick_check !");
+                        Debug.Log("quick_check !");
                         Vector3 vector3_2 = GameObject.Find("Unlock_txt_03").transform.localPosition;
                         // Moving Unlock_txt_03 on z, together with the Unlock_txt_04 visibility,
                         // switches between the "not enough coins" layout at -0.5 and the buy
                         // layout at -1.6. The purchase in um_b2 restores -1.6.
-                        vector3_2.z = (float)-0.5;
+                        vector3_2.z = -0.5f;
                         GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_2;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = true;
                     }
@@ -702,7 +699,7 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").collider.enabled = true;
                         GameObject.Find("b__levels_more_coins").collider.enabled = false;
                         Vector3 vector3_3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_3.z = (float)-1.6;
+                        vector3_3.z = -1.6f;
                         GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_3;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = false;
                     }
@@ -711,25 +708,25 @@ public class button_play : MonoBehaviour
                 {
                     music.levels_is_pressed = 0;
                     GameObject.Find("um_b2").collider.enabled = true;
-                    Planet_Name = (string)"GARAGESTI";
-                    Planet_Price = (int)15000;
+                    Planet_Name = "GARAGESTI";
+                    Planet_Price = 15000;
                     Vector3 vector3 = GameObject.Find("Unlock_txt_01").transform.localPosition;
-                    vector3.x = (float)-2.23;
+                    vector3.x = -2.23f;
                     GameObject.Find("Unlock_txt_01").transform.localPosition = vector3;
                     Vector3 vector3_1 = GameObject.Find("Unlock_txt_02").transform.localPosition;
-                    vector3_1.x = (float)-2.23;
+                    vector3_1.x = -2.23f;
                     GameObject.Find("Unlock_txt_02").transform.localPosition = vector3_1;
-                    ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = (string)"Unlock GARAGESTI for";
-                    ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = (string)"15,000 coins?";
-                    GameObject.Find("unlock_message").transform.localScale = new Vector3((float)3, (float)0.45, (float)1.9);
+                    ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = "Unlock GARAGESTI for";
+                    ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = "15,000 coins?";
+                    GameObject.Find("unlock_message").transform.localScale = new Vector3(3, 0.45f, 1.9f);
                     if (buying.static_gcoins < Planet_Price)
                     {
                         GameObject.Find("BUYTEXT").renderer.enabled = false;
                         GameObject.Find("BUYTEXT").collider.enabled = false;
-                        Debug.Log((object)RuntimeServices.op_Addition(" < _$_$_$_", (object)buying.static_gcoins));
+                        Debug.Log(" < _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = true;
                         Vector3 vector3_2 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_2.z = (float)-0.5;
+                        vector3_2.z = -0.5f;
                         GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_2;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = true;
                     }
@@ -737,10 +734,10 @@ public class button_play : MonoBehaviour
                     {
                         GameObject.Find("BUYTEXT").renderer.enabled = true;
                         GameObject.Find("BUYTEXT").collider.enabled = true;
-                        Debug.Log((object)RuntimeServices.op_Addition(" > _$_$_$_", (object)buying.static_gcoins));
+                        Debug.Log(" > _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = false;
                         Vector3 vector3_3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_3.z = (float)-1.6;
+                        vector3_3.z = -1.6f;
                         GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_3;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = false;
                     }
@@ -749,25 +746,25 @@ public class button_play : MonoBehaviour
                 {
                     music.levels_is_pressed = 0;
                     GameObject.Find("um_b2").collider.enabled = true;
-                    Planet_Name = (string)"MUSIKORD";
-                    Planet_Price = (int)20000;
+                    Planet_Name = "MUSIKORD";
+                    Planet_Price = 20000;
                     Vector3 vector3 = GameObject.Find("Unlock_txt_01").transform.localPosition;
-                    vector3.x = (float)-2.23;
+                    vector3.x = -2.23f;
                     GameObject.Find("Unlock_txt_01").transform.localPosition = vector3;
                     Vector3 vector3_1 = GameObject.Find("Unlock_txt_02").transform.localPosition;
-                    vector3_1.x = (float)-2.23;
+                    vector3_1.x = -2.23f;
                     GameObject.Find("Unlock_txt_02").transform.localPosition = vector3_1;
-                    ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = (string)"Unlock MUSIKORD for";
-                    ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = (string)"20,000 coins?";
-                    GameObject.Find("unlock_message").transform.localScale = new Vector3((float)3, (float)0.45, (float)1.9);
+                    ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = "Unlock MUSIKORD for";
+                    ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = "20,000 coins?";
+                    GameObject.Find("unlock_message").transform.localScale = new Vector3(3, 0.45f, 1.9f);
                     if (buying.static_gcoins < Planet_Price)
                     {
                         GameObject.Find("BUYTEXT").renderer.enabled = false;
                         GameObject.Find("BUYTEXT").collider.enabled = false;
-                        Debug.Log((object)RuntimeServices.op_Addition(" < _$_$_$_", (object)buying.static_gcoins));
+                        Debug.Log(" < _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = true;
                         Vector3 vector3_2 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_2.z = (float)-0.5;
+                        vector3_2.z = -0.5f;
                         GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_2;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = true;
                     }
@@ -775,10 +772,10 @@ public class button_play : MonoBehaviour
                     {
                         GameObject.Find("BUYTEXT").renderer.enabled = true;
                         GameObject.Find("BUYTEXT").collider.enabled = true;
-                        Debug.Log((object)RuntimeServices.op_Addition(" > _$_$_$_", (object)buying.static_gcoins));
+                        Debug.Log(" > _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = false;
                         Vector3 vector3_3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_3.z = (float)-1.6;
+                        vector3_3.z = -1.6f;
                         GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_3;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = false;
                     }
@@ -786,12 +783,12 @@ public class button_play : MonoBehaviour
                 // Ignores the back arrow during the first second after load, so a touch carried
                 // over from the previous scene cannot rewind the camera. The arrow plays camera2
                 // backwards from its end, undoing the levels move.
-                if (hit.transform.name == "arrow" && !(Time.timeSinceLevelLoad <= (float)1))
+                if (hit.transform.name == "arrow" && !(Time.timeSinceLevelLoad <= 1))
                 {
                     music.levels_is_pressed = 0;
-                    Debug.Log((object)RuntimeServices.op_Addition("levels_state_", (object)music.levels_is_pressed));
-                    cam.animation["camera2"].normalizedTime = (float)1;
-                    cam.animation["camera2"].speed = (float)-1;
+                    Debug.Log("levels_state_" + music.levels_is_pressed);
+                    cam.animation["camera2"].normalizedTime = 1;
+                    cam.animation["camera2"].speed = -1;
                     cam.animation.Play();
                     if (music.vol == 1)
                         cam.audio.Play();

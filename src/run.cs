@@ -71,9 +71,9 @@ public partial class run : MonoBehaviour {
     public virtual IEnumerator split() {
         // Only an original spawned disk splits; copies are named "disk(Clone)(Clone)", which stops
         // them splitting again.
-        if ((!(vel <= 0.1f)) && (((UnityEngine.Object)(this.gameObject)).name == "disk(Clone)")) {
-            baby_1 = ((GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(gameObject)))));
-            baby_2 = ((GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(gameObject)))));
+        if ((!(vel <= 0.1f)) && (this.gameObject.name == "disk(Clone)")) {
+            baby_1 = ((GameObject)(UnityEngine.Object.Instantiate(gameObject)));
+            baby_2 = ((GameObject)(UnityEngine.Object.Instantiate(gameObject)));
             {
                 float halfWidth = 0.5f * baby_1.transform.localScale.x;
                 Vector3 scale = baby_1.transform.localScale;

@@ -1,5 +1,5 @@
 // Stand-in for the Boo runtime (Boo.Lang, Boo.Lang.Runtime) that UnityScript code compiled to C#
-// calls: the string concatenation and equality helpers, and the base classes of its generators.
+// calls: the equality helper and the base classes of its generators.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,9 +36,6 @@ namespace Boo.Lang.Runtime
 {
     public static class RuntimeServices
     {
-        public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
-        public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
-
         /// <summary>Boo's equality: numbers compare by value whatever their types.</summary>
         public static bool EqualityOperator(object lhs, object rhs)
         {
