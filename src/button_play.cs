@@ -174,7 +174,7 @@ public class button_play : MonoBehaviour
         if (tilt_state == 70)
             tilt_obj.renderer.material = t40;
         // Only 0 and 1 are handled. With no saved key GetInt returns 0, so sound effects start
-        // muted and se_state from line 111 agrees.
+        // muted and se_state as read above agrees.
         if (PlayerPrefs.GetInt("se_state") == 0)
         {
             GameObject.Find("se_state").renderer.material = sestate_red;
@@ -331,9 +331,9 @@ public class button_play : MonoBehaviour
             // cannot charge again.
             GameObject.Find("um_b2").collider.enabled = false;
             GameObject.Find("um_b2").renderer.enabled = false;
-            Vector3 vector3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-            vector3.z = -1.6f;
-            GameObject.Find("Unlock_txt_03").transform.localPosition = vector3;
+            Vector3 txt3_pos = GameObject.Find("Unlock_txt_03").transform.localPosition;
+            txt3_pos.z = -1.6f;
+            GameObject.Find("Unlock_txt_03").transform.localPosition = txt3_pos;
             GameObject.Find("Unlock_txt_04").renderer.enabled = false;
             // Each world clears its own lock object and saves an L_* flag of 1. The lock tap
             // handlers in Update check that flag, so an unlocked world no longer opens the
@@ -667,12 +667,12 @@ public class button_play : MonoBehaviour
                     GameObject.Find("um_b2").collider.enabled = true;
                     Planet_Name = "CANDIPTUNE";
                     Planet_Price = 5000;
-                    Vector3 vector3 = GameObject.Find("Unlock_txt_01").transform.localPosition;
-                    vector3.x = -2.7f;
-                    GameObject.Find("Unlock_txt_01").transform.localPosition = vector3;
-                    Vector3 vector3_1 = GameObject.Find("Unlock_txt_02").transform.localPosition;
-                    vector3_1.x = -2.7f;
-                    GameObject.Find("Unlock_txt_02").transform.localPosition = vector3_1;
+                    Vector3 txt1_pos = GameObject.Find("Unlock_txt_01").transform.localPosition;
+                    txt1_pos.x = -2.7f;
+                    GameObject.Find("Unlock_txt_01").transform.localPosition = txt1_pos;
+                    Vector3 txt2_pos = GameObject.Find("Unlock_txt_02").transform.localPosition;
+                    txt2_pos.x = -2.7f;
+                    GameObject.Find("Unlock_txt_02").transform.localPosition = txt2_pos;
                     ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = "Unlock CANDIPTUNE for";
                     ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = "5,000 coins?";
                     GameObject.Find("unlock_message").transform.localScale = new Vector3(3, 0.45f, 1.9f);
@@ -685,12 +685,12 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").collider.enabled = false;
                         GameObject.Find("b__levels_more_coins").collider.enabled = true;
                         Debug.Log("quick_check !");
-                        Vector3 vector3_2 = GameObject.Find("Unlock_txt_03").transform.localPosition;
+                        Vector3 txt3_pos = GameObject.Find("Unlock_txt_03").transform.localPosition;
                         // Moving Unlock_txt_03 on z, together with the Unlock_txt_04 visibility,
                         // switches between the "not enough coins" layout at -0.5 and the buy
                         // layout at -1.6. The purchase in um_b2 restores -1.6.
-                        vector3_2.z = -0.5f;
-                        GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_2;
+                        txt3_pos.z = -0.5f;
+                        GameObject.Find("Unlock_txt_03").transform.localPosition = txt3_pos;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = true;
                     }
                     if (buying.static_gcoins >= Planet_Price)
@@ -698,9 +698,9 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").renderer.enabled = true;
                         GameObject.Find("BUYTEXT").collider.enabled = true;
                         GameObject.Find("b__levels_more_coins").collider.enabled = false;
-                        Vector3 vector3_3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_3.z = -1.6f;
-                        GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_3;
+                        Vector3 txt3_pos = GameObject.Find("Unlock_txt_03").transform.localPosition;
+                        txt3_pos.z = -1.6f;
+                        GameObject.Find("Unlock_txt_03").transform.localPosition = txt3_pos;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = false;
                     }
                 }
@@ -710,12 +710,12 @@ public class button_play : MonoBehaviour
                     GameObject.Find("um_b2").collider.enabled = true;
                     Planet_Name = "GARAGESTI";
                     Planet_Price = 15000;
-                    Vector3 vector3 = GameObject.Find("Unlock_txt_01").transform.localPosition;
-                    vector3.x = -2.23f;
-                    GameObject.Find("Unlock_txt_01").transform.localPosition = vector3;
-                    Vector3 vector3_1 = GameObject.Find("Unlock_txt_02").transform.localPosition;
-                    vector3_1.x = -2.23f;
-                    GameObject.Find("Unlock_txt_02").transform.localPosition = vector3_1;
+                    Vector3 txt1_pos = GameObject.Find("Unlock_txt_01").transform.localPosition;
+                    txt1_pos.x = -2.23f;
+                    GameObject.Find("Unlock_txt_01").transform.localPosition = txt1_pos;
+                    Vector3 txt2_pos = GameObject.Find("Unlock_txt_02").transform.localPosition;
+                    txt2_pos.x = -2.23f;
+                    GameObject.Find("Unlock_txt_02").transform.localPosition = txt2_pos;
                     ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = "Unlock GARAGESTI for";
                     ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = "15,000 coins?";
                     GameObject.Find("unlock_message").transform.localScale = new Vector3(3, 0.45f, 1.9f);
@@ -725,9 +725,9 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").collider.enabled = false;
                         Debug.Log(" < _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = true;
-                        Vector3 vector3_2 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_2.z = -0.5f;
-                        GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_2;
+                        Vector3 txt3_pos = GameObject.Find("Unlock_txt_03").transform.localPosition;
+                        txt3_pos.z = -0.5f;
+                        GameObject.Find("Unlock_txt_03").transform.localPosition = txt3_pos;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = true;
                     }
                     if (buying.static_gcoins >= Planet_Price)
@@ -736,9 +736,9 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").collider.enabled = true;
                         Debug.Log(" > _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = false;
-                        Vector3 vector3_3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_3.z = -1.6f;
-                        GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_3;
+                        Vector3 txt3_pos = GameObject.Find("Unlock_txt_03").transform.localPosition;
+                        txt3_pos.z = -1.6f;
+                        GameObject.Find("Unlock_txt_03").transform.localPosition = txt3_pos;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = false;
                     }
                 }
@@ -748,12 +748,12 @@ public class button_play : MonoBehaviour
                     GameObject.Find("um_b2").collider.enabled = true;
                     Planet_Name = "MUSIKORD";
                     Planet_Price = 20000;
-                    Vector3 vector3 = GameObject.Find("Unlock_txt_01").transform.localPosition;
-                    vector3.x = -2.23f;
-                    GameObject.Find("Unlock_txt_01").transform.localPosition = vector3;
-                    Vector3 vector3_1 = GameObject.Find("Unlock_txt_02").transform.localPosition;
-                    vector3_1.x = -2.23f;
-                    GameObject.Find("Unlock_txt_02").transform.localPosition = vector3_1;
+                    Vector3 txt1_pos = GameObject.Find("Unlock_txt_01").transform.localPosition;
+                    txt1_pos.x = -2.23f;
+                    GameObject.Find("Unlock_txt_01").transform.localPosition = txt1_pos;
+                    Vector3 txt2_pos = GameObject.Find("Unlock_txt_02").transform.localPosition;
+                    txt2_pos.x = -2.23f;
+                    GameObject.Find("Unlock_txt_02").transform.localPosition = txt2_pos;
                     ((TextMesh)GameObject.Find("Unlock_txt_01").GetComponent(typeof(TextMesh))).text = "Unlock MUSIKORD for";
                     ((TextMesh)GameObject.Find("Unlock_txt_02").GetComponent(typeof(TextMesh))).text = "20,000 coins?";
                     GameObject.Find("unlock_message").transform.localScale = new Vector3(3, 0.45f, 1.9f);
@@ -763,9 +763,9 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").collider.enabled = false;
                         Debug.Log(" < _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = true;
-                        Vector3 vector3_2 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_2.z = -0.5f;
-                        GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_2;
+                        Vector3 txt3_pos = GameObject.Find("Unlock_txt_03").transform.localPosition;
+                        txt3_pos.z = -0.5f;
+                        GameObject.Find("Unlock_txt_03").transform.localPosition = txt3_pos;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = true;
                     }
                     if (buying.static_gcoins >= Planet_Price)
@@ -774,9 +774,9 @@ public class button_play : MonoBehaviour
                         GameObject.Find("BUYTEXT").collider.enabled = true;
                         Debug.Log(" > _$_$_$_" + buying.static_gcoins);
                         GameObject.Find("b__levels_more_coins").collider.enabled = false;
-                        Vector3 vector3_3 = GameObject.Find("Unlock_txt_03").transform.localPosition;
-                        vector3_3.z = -1.6f;
-                        GameObject.Find("Unlock_txt_03").transform.localPosition = vector3_3;
+                        Vector3 txt3_pos = GameObject.Find("Unlock_txt_03").transform.localPosition;
+                        txt3_pos.z = -1.6f;
+                        GameObject.Find("Unlock_txt_03").transform.localPosition = txt3_pos;
                         GameObject.Find("Unlock_txt_04").renderer.enabled = false;
                     }
                 }

@@ -37,7 +37,7 @@ static public System.Int32 inctot;
 			Destroy(dummy2);
 		}
 		// With a 20000 bonus this frame, the text shows the old balance plus 500 here, and on the
-		// next frame it matches the new balance, because line 28 resets inctot every frame.
+		// next frame it matches the new balance, because Update first resets inctot every frame.
 		if(inctot < static_gcoins) inctot += 500;
 		if(inctot > static_gcoins) inctot -= 500;
 		GetComponent<TextMesh>().text = "" + (inctot);
