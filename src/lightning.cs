@@ -21,14 +21,14 @@ public class lightning : MonoBehaviour {
 	}
 	
 	public IEnumerator onoff (){
-		(gameObject as GameObject).collider.enabled = true;
+		gameObject.collider.enabled = true;
 		this.renderer.light.enabled = true;
 		renderer.enabled = true;
 		
 		
 		yield return new WaitForSeconds(0.1f);
 		
-		(gameObject as GameObject).collider.enabled = false;
+		gameObject.collider.enabled = false;
 
 		this.renderer.light.enabled = false;
 		renderer.enabled = false;

@@ -21,10 +21,10 @@ public class rev_drag : UnityEngine.MonoBehaviour {
     public virtual void FixedUpdate() {
         if (UnityEngine.Input.touchCount > 0) {
             UnityEngine.Touch touch = UnityEngine.Input.GetTouch(0);
-            UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay((UnityEngine.Vector3)touch.position);
+            UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(touch.position);
             // Reads touch 0 before checking that only one finger is down; two fingers stop the
             // drag but still cost a raycast.
-            if (UnityEngine.Physics.Raycast(ray, out hit, (float)50) && UnityEngine.Input.touchCount == 1) {
+            if (UnityEngine.Physics.Raycast(ray, out hit, 50) && UnityEngine.Input.touchCount == 1) {
                 float deltaX = touch.deltaPosition.x;
                 float deltaY = touch.deltaPosition.y;
                 // Accumulated offset, not a follow of the finger: 40 px of delta over a 0.02 s

@@ -18,7 +18,7 @@ public class test_pitch : UnityEngine.MonoBehaviour {
 		// Nothing is removed until a sixth reading arrives, so the window holds five samples and
 		// the mean_read fields stay zero for the first five frames.
 		if ((mean_list.length > 5)) {
-			((System.Collections.CollectionBase)mean_list).RemoveAt (0);
+			mean_list.RemoveAt (0);
 			mean_read_0 = ((float) mean_list[ 0 ]);
 			mean_read_1 = ((float) mean_list[ 1 ]);
 			mean_read_2 = ((float) mean_list[ 2 ]);

@@ -24,7 +24,7 @@ public class wheel : UnityEngine.MonoBehaviour {
 	public virtual void Update () {
 		mean_list.Add (( UnityEngine.Input.acceleration.x ));
 		if ((mean_list.length > 5)) {
-			((System.Collections.CollectionBase)mean_list).RemoveAt (0);
+			mean_list.RemoveAt (0);
 			mean_read_0 = ((float) mean_list[ 0 ]);
 			mean_read_1 = ((float) mean_list[ 1 ]);
 			mean_read_2 = ((float) mean_list[ 2 ]);
