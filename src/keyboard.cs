@@ -14,26 +14,23 @@ public class keyboard : MonoBehaviour {
 		{
 			// The position is set from the stored value before it steps, so a move shows one frame
 			// late.
-			float temp = z;
 			Vector3 pos = transform.position;
-			pos.z = temp;
+			pos.z = z;
 			transform.position = pos;
 			// Steps 0.05 per frame while held, so speed follows the frame rate.
 			z -= 0.05f;
 		}
 		if(Input.GetKey("right"))
 		{
-			float temp = x;
 			Vector3 pos = transform.position;
-			pos.x = temp;
+			pos.x = x;
 			transform.position = pos;
 			x += 0.05f;
 		}
 		if(Input.GetKey("left"))
 		{
-			float temp = x;
 			Vector3 pos = transform.position;
-			pos.x = temp;
+			pos.x = x;
 			transform.position = pos;
 			x -= 0.05f;
 		}
