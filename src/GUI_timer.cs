@@ -63,14 +63,12 @@ using UnityEngine;
 		// Counts down one second per call, starting one second after Start.
 		InvokeRepeating("decrement" , 1, 1);
 		gameObject.transform.localScale = new Vector3(0.35f , 0.25f ,0.25f );
-			    var y = 0.088f ;
-			    var z = gameObject.transform.position ;
-			    z.y = y ;
-			    gameObject.transform.position = z ;
-			    var x = 0.13f ;
-			    var o = transform.position ;
-			    o.x = x ;
-			    transform.position = o ;
+			    var position = gameObject.transform.position ;
+			    position.y = 0.088f ;
+			    gameObject.transform.position = position ;
+			    position = transform.position ;
+			    position.x = 0.13f ;
+			    transform.position = position ;
 			
 		// Start runs after Awake, so without the upgrade this sets 20 and overrides the 30 Awake
 		// would have given.

@@ -104,20 +104,17 @@ public class band : MonoBehaviour
 		{
 			if(GameObject.Find("pickable_coin"))
 			{
-				float newDim1 = 16.61f;
-				Vector3 vecDim1 = GameObject.Find("pickable_coin").transform.localScale;
-				vecDim1.x = newDim1;
-				GameObject.Find("pickable_coin").transform.localScale = vecDim1;				
+				Vector3 coin_scale = GameObject.Find("pickable_coin").transform.localScale;
+				coin_scale.x = 16.61f;
+				GameObject.Find("pickable_coin").transform.localScale = coin_scale;				
 			}
-				float newDim2 = -0.036f;
-				Vector3 vecDim2 = GameObject.Find("Timer_3(Clone)").transform.localScale;
-				vecDim2.x = newDim2;
-				GameObject.Find("Timer_3(Clone)").transform.localScale = vecDim2;	
+				Vector3 timer_scale = GameObject.Find("Timer_3(Clone)").transform.localScale;
+				timer_scale.x = -0.036f;
+				GameObject.Find("Timer_3(Clone)").transform.localScale = timer_scale;	
 				
-				float newDim3 = 1.339f;
-				Vector3 vecDim3 = GameObject.Find("diskstack").transform.localScale;
-				vecDim3.z = newDim3;
-				GameObject.Find("diskstack").transform.localScale = vecDim3;				
+				Vector3 stack_scale = GameObject.Find("diskstack").transform.localScale;
+				stack_scale.z = 1.339f;
+				GameObject.Find("diskstack").transform.localScale = stack_scale;				
  
 			GameObject.Find("/Main Camera/result/coins____").transform.localPosition=new Vector3(-0.5f, 8, 1.65f);
 			GameObject.Find("/Band_10/Armature/Parent/mover/spawner").transform.localScale=new Vector3(0.36f, 0.0135f, 7.7f);
@@ -134,22 +131,19 @@ public class band : MonoBehaviour
 		}
 		if((hh/ww)>=1.7f)
 		{
-			float newDim4 = -0.03182f;
-			Vector3 vecDim4 = GameObject.Find("Timer_3(Clone)").transform.localScale;
-			vecDim4.y = newDim4;
-			GameObject.Find("Timer_3(Clone)").transform.localScale = vecDim4;
+			Vector3 timer_scale = GameObject.Find("Timer_3(Clone)").transform.localScale;
+			timer_scale.y = -0.03182f;
+			GameObject.Find("Timer_3(Clone)").transform.localScale = timer_scale;
 			
-				float newDim5 = 0.98f;
-				Vector3 vecDim5 = GameObject.Find("diskstack").transform.localScale;
-				vecDim5.z = newDim5;
-				GameObject.Find("diskstack").transform.localScale = vecDim5;		
+				Vector3 stack_scale = GameObject.Find("diskstack").transform.localScale;
+				stack_scale.z = 0.98f;
+				GameObject.Find("diskstack").transform.localScale = stack_scale;		
 				
 			if(GameObject.Find("pickable_coin"))
 			{
-				float newDim6 = 21.3f;
-				Vector3 vecDim6 = GameObject.Find("pickable_coin").transform.localScale;
-				vecDim6.x = newDim6;
-				GameObject.Find("pickable_coin").transform.localScale = vecDim6;				
+				Vector3 coin_scale = GameObject.Find("pickable_coin").transform.localScale;
+				coin_scale.x = 21.3f;
+				GameObject.Find("pickable_coin").transform.localScale = coin_scale;				
 			}
 				
 			GameObject.Find("/Main Camera/result/coins____").transform.localPosition=new Vector3(-0.5f, 8, 1.65f);
@@ -211,10 +205,9 @@ public class band : MonoBehaviour
 		* Mathf.Sin(0.5f * angle + 50 * s)/*velocidad del pendulo*/
 		* Mathf.Exp(decay * h)/*cauda do pendulo*/
 		;
-		float newDim = f1;
-		Vector3 vecDim = transform.position;
-		vecDim.z = newDim;
-		transform.position = vecDim;
+		Vector3 position = transform.position;
+		position.z = f1;
+		transform.position = position;
 		angle++;
 		GameObject.Find("/Band_10/Armature/Parent/mover/spawner").renderer.enabled=false;
 		}
@@ -248,34 +241,30 @@ public class band : MonoBehaviour
 				// cannot be pulled outside that box.
 				if(@object.transform.position.z>0.45f)
 				{
-					float newDim6 = 0.45f;
-					Vector3 vecDim6 = @object.transform.position;
-					vecDim6.z = newDim6;
-					@object.transform.position = vecDim6;
+					Vector3 clamped = @object.transform.position;
+					clamped.z = 0.45f;
+					@object.transform.position = clamped;
 				}
 				
 				if(@object.transform.position.z<-1.25f)
 				{
-					float newDim4 = -1.25f;
-					Vector3 vecDim4 = @object.transform.position;
-					vecDim4.z = newDim4;
-					@object.transform.position = vecDim4;
+					Vector3 clamped = @object.transform.position;
+					clamped.z = -1.25f;
+					@object.transform.position = clamped;
 				}
 				
 				if(@object.transform.position.x>1.6f)
 				{
-					float newDim2 = 1.6f;
-					Vector3 vecDim2 = @object.transform.position;
-					vecDim2.x = newDim2;
-					@object.transform.position = vecDim2;
+					Vector3 clamped = @object.transform.position;
+					clamped.x = 1.6f;
+					@object.transform.position = clamped;
 				}
 				
 				if(@object.transform.position.x<-1.6f)
 				{
-					float newDim3 = -1.6f;
-					Vector3 vecDim3 = @object.transform.position;
-					vecDim3.x = newDim3;
-					@object.transform.position = vecDim3;
+					Vector3 clamped = @object.transform.position;
+					clamped.x = -1.6f;
+					@object.transform.position = clamped;
 				}
 
 

@@ -72,83 +72,73 @@ public class level_cycle : MonoBehaviour {
 		
 		switch (current_level) {
 			case 1:
-				float positon_array = place[0];
-				Vector3 positon = transform.localPosition;
-				positon.x = positon_array;
-				transform.localPosition = positon;
+				Vector3 position = transform.localPosition;
+				position.x = place[0];
+				transform.localPosition = position;
 				step = 1;
 			break;
 
 			case 2:
-				float positon_array1 = place[1];
-				Vector3 positon1 = transform.localPosition;
-				positon1.x = positon_array1;
-				transform.localPosition = positon1;
+				Vector3 position1 = transform.localPosition;
+				position1.x = place[1];
+				transform.localPosition = position1;
 				step = 2;
 			break;
 			
 			case 3:
-				float positon_array2 = place[2];
-				Vector3 positon2 = transform.localPosition;
-				positon2.x = positon_array2;
-				transform.localPosition = positon2;
+				Vector3 position2 = transform.localPosition;
+				position2.x = place[2];
+				transform.localPosition = position2;
 				step = 3;
 			break;
 			
 			case 4:
-				float positon_array3 = place[3];
-				Vector3 positon3 = transform.localPosition;
-				positon3.x = positon_array3;
-				transform.localPosition = positon3;
+				Vector3 position3 = transform.localPosition;
+				position3.x = place[3];
+				transform.localPosition = position3;
 				step = 4;
 			break;
 			
 			case 5:
-				float positon_array4 = place[4];
-				Vector3 positon4 = transform.localPosition;
-				positon4.x = positon_array4;
-				transform.localPosition = positon4;
+				Vector3 position4 = transform.localPosition;
+				position4.x = place[4];
+				transform.localPosition = position4;
 				step = 5;
 			break;
 		
 			case 6:
-				float positon_array5 = place[5];
-				Vector3 positon5 = transform.localPosition;
-				positon5.x = positon_array5;
-				transform.localPosition = positon5;
+				Vector3 position5 = transform.localPosition;
+				position5.x = place[5];
+				transform.localPosition = position5;
 				step = 6;
 			break;
 			
 
 			case 7:
-				float positon_array6 = place[6];
-				Vector3 positon6 = transform.localPosition;
-				positon6.x = positon_array6;
-				transform.localPosition = positon6;
+				Vector3 position6 = transform.localPosition;
+				position6.x = place[6];
+				transform.localPosition = position6;
 				step = 7;
 			break;
 
 			case 8:
-				float positon_array7 = place[7];
-				Vector3 positon7 = transform.localPosition;
-				positon7.x = positon_array7;
-				transform.localPosition = positon7;
+				Vector3 position7 = transform.localPosition;
+				position7.x = place[7];
+				transform.localPosition = position7;
 				step = 8;
 			break;
 
 			case 9:
-				float positon_array8 = place[8];
-				Vector3 positon8 = transform.localPosition;
-				positon8.x = positon_array8;
-				transform.localPosition = positon8;
+				Vector3 position8 = transform.localPosition;
+				position8.x = place[8];
+				transform.localPosition = position8;
 				step = 9;
 			break;
 
 			case 10:
-				float positon_array9 = place[9];
-				Vector3 positon9 = transform.localPosition;
-				positon9.x = positon_array9;
-				transform.localPosition = positon9;
+				Vector3 position9 = transform.localPosition;
+				position9.x = place[9];
+				transform.localPosition = position9;
 				step = 10;
 			break;
 
@@ -202,10 +192,9 @@ if (swipeDirection == 1 && swipeDist > 90 && step > 1 && music.levels_is_pressed
 	if (music.vol == 1)
 	audio.PlayOneShot(sound1);
 	// Moving the strip right by one slot spacing brings the previous world into view.
-	float positonx =  this.transform.localPosition.x + 59.51f;
-	Vector3 positon = transform.localPosition;
-	positon.x = positonx;
-	transform.localPosition = positon;
+	Vector3 position = transform.localPosition;
+	position.x = this.transform.localPosition.x + 59.51f;
+	transform.localPosition = position;
 
 	Debug.Log("level_right");
 }
@@ -217,10 +206,9 @@ if (swipeDirection == -1 && swipeDist > 90 && step < 5 && music.levels_is_presse
 	PlayerPrefs.SetInt("current_theme",(int)step);
 	if (music.vol == 1)
 	audio.PlayOneShot(sound1);
-	float positonx1 = this.transform.localPosition.x - 59.51f;
-	Vector3 positon1 = transform.localPosition;
-	positon1.x = positonx1;
-	transform.localPosition = positon1;
+	Vector3 position1 = transform.localPosition;
+	position1.x = this.transform.localPosition.x - 59.51f;
+	transform.localPosition = position1;
 	Debug.Log("level_left");
 }}
 // StartCoroutine by name also accepts a plain void method, which then runs at once.

@@ -31,8 +31,7 @@ public class pause : MonoBehaviour
 	/// the game had been paused by hand.
 	/// </summary>
 	public void OnApplicationPause (bool oappause) {
-		bool btrue = true;
-		if (oappause == btrue){
+		if (oappause){
 			Debug.Log ("?pause?pause?pause?pause" + oappause);
 			this.renderer.material = cnt;
 			playing =0;

@@ -32,9 +32,9 @@ public class planet_sway : MonoBehaviour
 		if(planet_name == "cloth_icon")
 		{
 			var planetZ = this.transform.position.z +0.017f * Mathf.Sin(Time.time);        
-    		var planetposs = this.transform.position;
-    		planetposs.z = planetZ;
-    		this.transform.position = planetposs;
+    		var planetpos = this.transform.position;
+    		planetpos.z = planetZ;
+    		this.transform.position = planetpos;
 		}
 		
 		
@@ -52,9 +52,9 @@ public class planet_sway : MonoBehaviour
 		if(planet_name == "wood_icon")
 		{
 			var planetZ = this.transform.position.z +0.017f * Mathf.Cos(Time.time);        
-    		var planetposs = this.transform.position;
-    		planetposs.z = planetZ;
-    		this.transform.position = planetposs;
+    		var planetpos = this.transform.position;
+    		planetpos.z = planetZ;
+    		this.transform.position = planetpos;
 		}
 		
 		
@@ -70,9 +70,9 @@ public class planet_sway : MonoBehaviour
 		if(planet_name == "candy_icon")
 		{
 			var planetZ = this.transform.position.z +0.017f * Mathf.Sin(Time.time);        
-    		var planetposs = this.transform.position;
-    		planetposs.z = planetZ;
-    		this.transform.position = planetposs;
+    		var planetpos = this.transform.position;
+    		planetpos.z = planetZ;
+    		this.transform.position = planetpos;
 		}
 		
 		
@@ -88,9 +88,9 @@ public class planet_sway : MonoBehaviour
 		if(planet_name == "garage_icon")
 		{
 			var planetZ = this.transform.position.z -0.017f * Mathf.Cos(Time.time);        
-    		var planetposs = this.transform.position;
-    		planetposs.z = planetZ;
-    		this.transform.position = planetposs;
+    		var planetpos = this.transform.position;
+    		planetpos.z = planetZ;
+    		this.transform.position = planetpos;
 		}
 		
 		
@@ -106,9 +106,9 @@ if(planet_name == "music_icon")
 		if(planet_name == "music_icon")
 		{
 			var planetZ = this.transform.position.z -0.017f * Mathf.Cos(Time.time);        
-    		var planetposs = this.transform.position;
-    		planetposs.z = planetZ;
-    		this.transform.position = planetposs;
+    		var planetpos = this.transform.position;
+    		planetpos.z = planetZ;
+    		this.transform.position = planetpos;
 		}
 	
 	}
