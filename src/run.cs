@@ -260,8 +260,8 @@ public partial class run : MonoBehaviour {
     [Serializable]
     internal sealed partial class PocketGenerator : GenericGenerator<WaitForSeconds> {
         internal run owner;
-        public PocketGenerator(run self_) {
-            this.owner = self_;
+        public PocketGenerator(run owner) {
+            this.owner = owner;
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator() {
             return new run.PocketGenerator.PocketEnumerator(this.owner);
@@ -269,8 +269,8 @@ public partial class run : MonoBehaviour {
         [Serializable]
         internal sealed partial class PocketEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
             internal run owner;
-            public PocketEnumerator(run self_) {
-                this.owner = self_;
+            public PocketEnumerator(run owner) {
+                this.owner = owner;
             }
             /// <summary>
             /// The pocket lights up and holds the disk at its pivot for screen_delay seconds, then

@@ -5,12 +5,12 @@ public class touch : UnityEngine.MonoBehaviour {
 
 	public virtual void FixedUpdate () {
 		if (( UnityEngine.Input.touchCount ) > 0) {
-			 UnityEngine.Ray ray_ = new UnityEngine.Ray ();
+			 UnityEngine.Ray ray = new UnityEngine.Ray ();
 			UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit ();
 			// Only the first touch is traced. The object moves only while that touch drags over a
 			// collider named "mover".
-			ray_ = UnityEngine.Camera.main.ScreenPointToRay (( UnityEngine.Input.GetTouch( 0 ).position ));
-			if(UnityEngine.Physics.Raycast( ray_.origin, ray_.direction, out hit ))
+			ray = UnityEngine.Camera.main.ScreenPointToRay (( UnityEngine.Input.GetTouch( 0 ).position ));
+			if(UnityEngine.Physics.Raycast( ray.origin, ray.direction, out hit ))
 			{
 				UnityEngine.Debug.Log (hit.collider.name);
 				if(hit.collider.name == "mover")

@@ -20,16 +20,16 @@ public class tutorial : UnityEngine.MonoBehaviour {
 	public virtual void Update () {
 		int i = 0;
 		 UnityEngine.Touch onetouch = new UnityEngine.Touch ();
-		 UnityEngine.Ray ray_ = new UnityEngine.Ray ();
+		 UnityEngine.Ray ray = new UnityEngine.Ray ();
 		while (i < ( UnityEngine.Input.touchCount)) {
 			onetouch = UnityEngine.Input.GetTouch( i );
-			ray_ = UnityEngine.Camera.main.ScreenPointToRay (onetouch.position);
+			ray = UnityEngine.Camera.main.ScreenPointToRay (onetouch.position);
 			 band.allowed = 0;
 			i++;
 		}
 		// With no touches, onetouch keeps its default phase, which is not Ended, so no button
 		// fires.
-		if (UnityEngine.Physics.Raycast(ray_, out hit, 30f)) {
+		if (UnityEngine.Physics.Raycast(ray, out hit, 30f)) {
 			// Acting on Ended means one tap turns one page. tpage has no bounds here.
 			if(hit.transform.name == "tutorial_next" && onetouch.phase  == UnityEngine.TouchPhase.Ended)
 			{
