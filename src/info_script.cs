@@ -91,23 +91,19 @@ public class info_script : MonoBehaviour
         // The shelves and bars move only while music.ne is 0; the touch step below uses the same
         // condition.
         if (music.ne == 0) {
-            float f = shopscroll;
             Vector3 shopPosition = shelf_shop.transform.localPosition;
-            shopPosition.z = f;
+            shopPosition.z = shopscroll;
             shelf_shop.transform.localPosition = shopPosition;
-            float f1 = trophyscroll;
             Vector3 trophyPosition = shelf_trophy.transform.localPosition;
-            trophyPosition.z = f1;
+            trophyPosition.z = trophyscroll;
             shelf_trophy.transform.localPosition = trophyPosition;
             // At shopscroll -0.7 the bar sits at y 0.16, and at 7.5 it sits at about -0.147.
-            float f2 = 0.15f - 1 * (-0.01f + (shopscroll + 0.7f) * 0.4f / 10.7f);
             Vector3 barShopPosition = barshop.transform.localPosition;
-            barShopPosition.y = f2;
+            barShopPosition.y = 0.15f - 1 * (-0.01f + (shopscroll + 0.7f) * 0.4f / 10.7f);
             barshop.transform.localPosition = barShopPosition;
             // trophyscroll from -1 to 15.2 (a span of 16.2) maps the bar from y 0.3 down to -0.3.
-            float f3 = -1 * (-0.3f + (trophyscroll + 1) * 0.6f / 16.2f);
             Vector3 barTrophyPosition = bartrophy.transform.localPosition;
-            barTrophyPosition.y = f3;
+            barTrophyPosition.y = -1 * (-0.3f + (trophyscroll + 1) * 0.6f / 16.2f);
             bartrophy.transform.localPosition = barTrophyPosition;
         }
         // This second clamp runs after placement. A value pushed below -0.7 later in this call is

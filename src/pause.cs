@@ -70,10 +70,9 @@ public class pause : MonoBehaviour
 		pausedRot.eulerAngles = new Vector3(0,180,0);
 		pausedImg.transform.localRotation = pausedRot;
 		pausedImg.transform.localScale = new Vector3 (0.38f,0.001f,0.1f);
-		var pausedImagY = 0.212f;
-		var pausedImag = gameObject.transform.localPosition;
-		pausedImag.y = pausedImagY;
-		gameObject.transform.localPosition = pausedImag;
+		var position = gameObject.transform.localPosition;
+		position.y = 0.212f;
+		gameObject.transform.localPosition = position;
 		Time.timeScale = 1;
 	}
 	

@@ -63,19 +63,16 @@ public string level_string;
 		starR.transform.localPosition = new Vector3 (3, 1, 1);
 		AnimationClip starwin;
 
-		Vector3 rot = new Vector3 (270, 0, 0); 
 		Quaternion rot_L = starL.transform.localRotation;
-		rot_L.eulerAngles = rot;
+		rot_L.eulerAngles = new Vector3 (270, 0, 0);
 		starL.transform.localRotation = rot_L;
-		Vector3 rot_M = new Vector3 (270, 0, 0); 
-		Quaternion rot_Mq = starM.transform.localRotation;
-		rot_Mq.eulerAngles = rot_M;
-		starM.transform.localRotation = rot_Mq;
-		Vector3 rot_R = new Vector3 (270, 0, 0); 
+		Quaternion rot_M = starM.transform.localRotation;
+		rot_M.eulerAngles = new Vector3 (270, 0, 0);
+		starM.transform.localRotation = rot_M;
 		
-		Quaternion rot_R0 = starR.transform.localRotation;
-		rot_R0.eulerAngles = rot_R;
-		starR.transform.localRotation = rot_R0;
+		Quaternion rot_R = starR.transform.localRotation;
+		rot_R.eulerAngles = new Vector3 (270, 0, 0);
+		starR.transform.localRotation = rot_R;
 		Destroy (GameObject.Find ("paused"));
 
 
@@ -116,20 +113,17 @@ public string level_string;
 			 GameObject.Find("/Main Camera/result/menu").transform.localScale=new Vector3(0.8f,0,0.8f);
 			 GameObject.Find("/Main Camera/result/restart2").transform.localScale=new Vector3(0.8f,0,0.8f);
 			 GameObject.Find("/Main Camera/result/next").transform.localScale=new Vector3(0.8f,0,0.8f);
-			 int x_menu = -1; 
-			Vector3 restore_x = GameObject.Find("/Main Camera/result/menu").transform.localPosition; 
-			restore_x.z = x_menu; 
-			GameObject.Find("/Main Camera/result/menu").transform.localPosition = restore_x; 
+			Vector3 restore_menu = GameObject.Find("/Main Camera/result/menu").transform.localPosition; 
+			restore_menu.z = -1; 
+			GameObject.Find("/Main Camera/result/menu").transform.localPosition = restore_menu; 
 
-			int x_rt2 = -1; 
 			Vector3 restore_rt2 = GameObject.Find("/Main Camera/result/restart2").transform.localPosition; 
-			restore_rt2.z = x_rt2; 
+			restore_rt2.z = -1; 
 			GameObject.Find("/Main Camera/result/restart2").transform.localPosition = restore_rt2; 
 
 
-			int x_nxt = -1; 
 			Vector3 restore_nxt = GameObject.Find("/Main Camera/result/next").transform.localPosition; 
-			restore_nxt.z = x_nxt; 
+			restore_nxt.z = -1; 
 			GameObject.Find("/Main Camera/result/next").transform.localPosition = restore_nxt; 
 			
 			 GameObject.Find("/Main Camera/result/earn_free").transform.localPosition=new Vector3(-0.95f,7.5f,-2.5f);
@@ -186,11 +180,8 @@ public string level_string;
 		empty_star.transform.parent = GameObject.Find("Main Camera/result").transform;
 		empty_star.transform.localPosition = GameObject.Find("Star_L").transform.localPosition;
 		
-		Vector3 x_y_z = new Vector3 (0, -90, 90); 
-		Vector3 left_x_y_z=x_y_z;
-		Vector3 rot_Le = x_y_z;
 		Quaternion rot_Left = empty_star.transform.localRotation;
-		rot_Left.eulerAngles = rot_Le;
+		rot_Left.eulerAngles = new Vector3 (0, -90, 90);
 		empty_star.transform.localRotation = rot_Left;
 		empty_star.transform.localScale = new Vector3(0.001f,3,3);
 		
@@ -199,12 +190,9 @@ public string level_string;
 		empty_star2.name = Resources.Load("empty_star").name;
 		empty_star2.transform.parent = GameObject.Find("Main Camera/result").transform;
 		empty_star2.transform.localPosition = GameObject.Find("Star_M").transform.localPosition;
-		Vector3 ce_x_y_z = new Vector3 (0, -90, 90); 
-		Vector3 cen_x_y_z=ce_x_y_z;
-		Vector3 rot_C = ce_x_y_z;
-		Quaternion rot_Cen = empty_star2.transform.localRotation;
-		rot_Cen.eulerAngles = rot_C;
-		empty_star2.transform.localRotation = rot_Cen;
+		Quaternion rot_Center = empty_star2.transform.localRotation;
+		rot_Center.eulerAngles = new Vector3 (0, -90, 90);
+		empty_star2.transform.localRotation = rot_Center;
 		empty_star2.transform.localScale = new Vector3(0.001f,3,3);
 
 
@@ -214,12 +202,9 @@ public string level_string;
 		empty_star2.name = Resources.Load("empty_star").name;
 		empty_star2.transform.parent = GameObject.Find("Main Camera/result").transform;
 		empty_star2.transform.localPosition = GameObject.Find("Star_R").transform.localPosition;
-		Vector3 ri_x_y_z = new Vector3 (0, -90, 90); 
-		Vector3 rig_x_y_z=ri_x_y_z;
-		Vector3 rot_R = ri_x_y_z;
-		Quaternion rot_Righ = empty_star2.transform.localRotation;
-		rot_Righ.eulerAngles = rot_R;
-		empty_star2.transform.localRotation = rot_Righ;
+		Quaternion rot_Right = empty_star2.transform.localRotation;
+		rot_Right.eulerAngles = new Vector3 (0, -90, 90);
+		empty_star2.transform.localRotation = rot_Right;
 		empty_star2.transform.localScale = new Vector3(0.001f,3,3);
 		
 
@@ -318,9 +303,8 @@ public string level_string;
 			GameObject.Find("restart2").transform.localScale=new Vector3(0.8f,0,0.8f);
 			GameObject.Find("next").transform.localScale=new Vector3(0.8f,0,0.8f);
 			
-			float menu_z = 0.86f;
 			Vector3 menu_scale = GameObject.Find("/Main Camera/result/menu").transform.localScale;
-			menu_scale.z = menu_z;
+			menu_scale.z = 0.86f;
 			GameObject.Find("/Main Camera/result/menu").transform.localScale = menu_scale;
 			
 			
