@@ -68,7 +68,7 @@ Debug.Log("++++++++++"+name);
 				GameObject.Find ("GUI_disks").guiText.enabled = false;
 			((TextMesh)GameObject.Find ("/Main Camera/plate_parent/GUI_got_golden").GetComponent (typeof(TextMesh))).text = string.Empty;
 			if (GameObject.Find ("/Main Camera/plate_parent/GUI_score"))
-				Destroy ((TextMesh)GameObject.Find ("/Main Camera/plate_parent/GUI_score").GetComponent (typeof(TextMesh)));
+				Destroy (GameObject.Find ("/Main Camera/plate_parent/GUI_score").GetComponent (typeof(TextMesh)));
 			if (GameObject.Find ("/Main Camera/pause/paused"))
 				((TextMesh)GameObject.Find ("/Main Camera/pause/paused").GetComponent (typeof(TextMesh))).text = string.Empty;
 			
@@ -76,9 +76,8 @@ Debug.Log("++++++++++"+name);
 			// The loading screen is parented to the camera and turned 180 degrees on y so it faces
 			// the camera before the scene swap.
 			loading_screen = (GameObject)Instantiate (Resources.Load ("loading_screen-word"));
-			Vector3 shop_rot = new Vector3 (0, 180, 0); 
 			Quaternion rot_shop = loading_screen.transform.localRotation;
-			rot_shop.eulerAngles = shop_rot;
+			rot_shop.eulerAngles = new Vector3 (0, 180, 0);
 			loading_screen.transform.localRotation = rot_shop;
 			loading_screen.transform.parent = GameObject.Find ("Main Camera").transform;
 			loading_screen.transform.localPosition = new Vector3 (0, 0, 0.26f);
@@ -118,16 +117,15 @@ Debug.Log("++++++++++"+name);
 			((TextMesh)GameObject.Find ("/Main Camera/plate_parent/GUI_got_golden").GetComponent (typeof(TextMesh))).text = string.Empty;
 			
 			if (GameObject.Find ("/Main Camera/plate_parent/GUI_score"))
-				Destroy ((TextMesh)GameObject.Find ("/Main Camera/plate_parent/GUI_score").GetComponent (typeof(TextMesh)));
+				Destroy (GameObject.Find ("/Main Camera/plate_parent/GUI_score").GetComponent (typeof(TextMesh)));
 			if (GameObject.Find ("/Main Camera/Timer_3(Clone)/Timer_3_Text"))
-				Destroy ((TextMesh)GameObject.Find ("/Main Camera/Timer_3(Clone)/Timer_3_Text").GetComponent (typeof(TextMesh)));
+				Destroy (GameObject.Find ("/Main Camera/Timer_3(Clone)/Timer_3_Text").GetComponent (typeof(TextMesh)));
 			if (GameObject.Find ("/Main Camera/pause/paused"))
 				((TextMesh)GameObject.Find ("/Main Camera/pause/paused").GetComponent (typeof(TextMesh))).text = string.Empty;
 				
 			loading_screen = (GameObject)Instantiate (Resources.Load ("loading_screen-word"));
-			Vector3 pause_rot = new Vector3 (0, 180, 0); 
 			Quaternion rot_pause = loading_screen.transform.localRotation;
-			rot_pause.eulerAngles = pause_rot;
+			rot_pause.eulerAngles = new Vector3 (0, 180, 0);
 			loading_screen.transform.localRotation = rot_pause;
 			loading_screen.transform.parent = GameObject.Find ("Main Camera").transform;
 			loading_screen.transform.localPosition = new Vector3 (0, 0, 0.26f);

@@ -172,7 +172,7 @@ public string level_string;
 
 		ap.amp=0.1f;
 		GameObject.Find("Band_10").transform.localScale=Vector3.zero;
-		Destroy((LineRenderer)GameObject.Find("spawner").GetComponent(typeof(LineRenderer)));
+		Destroy(GameObject.Find("spawner").GetComponent(typeof(LineRenderer)));
 		helper.disabled=1;
 		band.allowed=0;
 		empty_star = (GameObject)Instantiate(Resources.Load("empty_star"));
