@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
-public partial class run : MonoBehaviour {
+public class run : MonoBehaviour {
     private float force;
     public GameObject paint_screen;
     public GUI_score S_score;
@@ -258,7 +258,7 @@ public partial class run : MonoBehaviour {
         UnityEngine.Object.Destroy(plus_score, 0.9f);
     }
     [Serializable]
-    internal sealed partial class PocketGenerator : GenericGenerator<WaitForSeconds> {
+    internal sealed class PocketGenerator : GenericGenerator<WaitForSeconds> {
         internal run owner;
         public PocketGenerator(run owner) {
             this.owner = owner;
@@ -267,7 +267,7 @@ public partial class run : MonoBehaviour {
             return new run.PocketGenerator.PocketEnumerator(this.owner);
         }
         [Serializable]
-        internal sealed partial class PocketEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+        internal sealed class PocketEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
             internal run owner;
             public PocketEnumerator(run owner) {
                 this.owner = owner;
