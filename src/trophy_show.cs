@@ -62,7 +62,7 @@ public class trophy_show : UnityEngine.MonoBehaviour {
 		this.gameObject.AddComponent ("AppControllerLinker");
 		// The notification box hangs off the main camera at zero scale, so it stays hidden until
 		// wontrophy enlarges it.
-		res_notification = (( UnityEngine.GameObject ) UnityEngine.GameObject.Instantiate (( UnityEngine.Object ) UnityEngine.Resources.Load ("Notification_Box") ));
+		res_notification = (( UnityEngine.GameObject ) UnityEngine.GameObject.Instantiate (UnityEngine.Resources.Load ("Notification_Box") ));
 		res_notification.name = "res_notification";
 		res_notification.transform.parent = UnityEngine.GameObject.Find ("Main Camera").transform;
 		res_notification.transform.localPosition =  new UnityEngine.Vector3 (0f, 1.3f, 2.8f);
@@ -160,8 +160,8 @@ public class trophy_show : UnityEngine.MonoBehaviour {
 			this.StartCoroutine ("fatigue");
 			// Both prefabs are parented under the object named "trophy", so the positions below
 			// are in its local space.
-			add_restart = (( UnityEngine.GameObject ) UnityEngine.GameObject.Instantiate (( UnityEngine.Object ) UnityEngine.Resources.Load ("add_restart") ));
-			add_shop = (( UnityEngine.GameObject ) UnityEngine.GameObject.Instantiate (( UnityEngine.Object ) UnityEngine.Resources.Load ("add_shop") ));
+			add_restart = (( UnityEngine.GameObject ) UnityEngine.GameObject.Instantiate (UnityEngine.Resources.Load ("add_restart") ));
+			add_shop = (( UnityEngine.GameObject ) UnityEngine.GameObject.Instantiate (UnityEngine.Resources.Load ("add_shop") ));
 			 add_restart.transform.parent = UnityEngine.GameObject.Find ("trophy").transform;
 			 add_shop.transform.parent = UnityEngine.GameObject.Find ("trophy").transform;
 			add_shop.transform.localScale =  UnityEngine.Vector3.one;
